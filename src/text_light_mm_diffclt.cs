@@ -1,0 +1,19 @@
+/*
+ * Stores its Awake position; SetInitialParameters moves it to that base plus the given offset and
+ * resets scale.
+ */
+using UnityEngine;
+
+public class  text_light_mm_diffclt :MonoBehaviour, I3dScaleInitParam{
+	Vector3 initial_position;
+	
+	void Awake()
+	{
+		initial_position = this.transform.position;
+	}
+	public void SetInitialParameters(Vector3 CorrectV3)
+	{
+		this.transform.position = CorrectV3 + initial_position;
+		this.transform.localScale = Vector3.one;
+	}
+}
