@@ -1,0 +1,126 @@
+// The host runner, part of the host stand-in (Unity is the host and is not rebuilt here). It does
+// Unity's part and no more: loads the first scene, runs frames, and turns typed lines on standard
+// input into the engine's input:
+//   click NAME   OnMouseEnter/OnMouseDown/OnMouseUp/OnMouseUpAsButton/OnMouseExit on the named
+//                object, with the mouse over it; with no such object, presses the IMGUI button
+//                of that label
+//   key NAME     presses and releases a key          type TEXT   types text into the focused field
+//   wait SECONDS runs frames                         show NAME   prints what the screen shows of it
+//   quit
+using System;
+using System.IO;
+using System.Linq;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+namespace Host
+{
+    public static class HostRunner
+    {
+        public const float FrameTime = 1f / 30f;
+        public const string FirstScene = "splash";
+
+        public static int Main(string[] args)
+        {
+            string first = args.Length > 0 ? args[0] : FirstScene;
+            Start(first);
+            string line;
+            while (!Application.quitRequested && (line = Console.ReadLine()) != null)
+                if (!Command(line)) break;
+            return 0;
+        }
+
+        /// <summary>Starts the game at a scene, as the player does, and runs its first frame.</summary>
+        public static void Start(string scene)
+        {
+            SceneManager.Builder = SceneFile.Build;
+            SceneManager.LoadScene(scene);
+            Frame();
+        }
+
+        /// <summary>Forgets every object and setting of a previous run, so that a test starts the game afresh.</summary>
+        internal static void ResetAll()
+        {
+            Engine.Reset(); Time.Reset(); Animator.Reset(); Physics2D.Reset(); SceneManager.Reset();
+            PlayerPrefs.Reload(); Engine.Exceptions.Clear(); Application.quitRequested = false;
+        }
+
+        public static void Frame() { Engine.Frame(FrameTime); }
+
+        public static void Wait(float seconds)
+        {
+            int n = Math.Max(1, (int)Math.Round(seconds / FrameTime));
+            for (int i = 0; i < n && !Application.quitRequested; i++) Frame();
+        }
+
+        /// <summary>Runs one typed line; false for quit.</summary>
+        public static bool Command(string line)
+        {
+            line = line.Trim();
+            if (line.Length == 0 || line.StartsWith("#")) return true;
+            string[] w = line.Split(new[] { ' ' }, 2);
+            string arg = w.Length > 1 ? w[1] : "";
+            switch (w[0])
+            {
+                case "quit": return false;
+                case "wait": Wait(float.Parse(arg, System.Globalization.CultureInfo.InvariantCulture)); break;
+                case "click": Click(arg); break;
+                case "key":
+                    KeyCode k = Input.ParseKey(arg);
+                    Input.PressKey(k); Frame(); Input.ReleaseKey(k); Frame();
+                    break;
+                case "type":
+                    GUI.typed = arg.Replace("\\b", "\b");
+                    Input.inputString = GUI.typed;
+                    Frame();
+                    break;
+                case "show": Engine.Output(Show(arg)); break;
+                default: Engine.Output("unknown command: " + line); break;
+            }
+            return true;
+        }
+
+        public static void Click(string name)
+        {
+            GameObject go = Engine.Find(name);
+            if (go == null)
+            {
+                GUI.pressed = name;
+                Frame();
+                if (GUI.pressed != null) { GUI.pressed = null; Engine.Output("nothing to click: " + name); }
+                return;
+            }
+            Camera cam = Camera.allCameras.Where(c => (c.cullingMask & (1 << go.layer)) != 0).OrderByDescending(c => c.depth).FirstOrDefault() ?? Camera.main;
+            if (cam != null) Input.mousePosition = cam.WorldToScreenPoint(go.transform.position);
+            Send(go, "OnMouseEnter");
+            Input.Press(0);
+            Send(go, "OnMouseDown");
+            Frame();
+            Input.Release(0);
+            Send(go, "OnMouseUp");
+            Send(go, "OnMouseUpAsButton");
+            Frame();
+            Send(go, "OnMouseExit");
+        }
+
+        static void Send(GameObject go, string msg)
+        {
+            if (!go.destroyed && go.activeInHierarchy) Engine.Send(go, msg, null, false, SendMessageOptions.DontRequireReceiver);
+        }
+
+        /// <summary>What the screen would show of an object: active flag, place, scale, sprite and text.</summary>
+        public static string Show(string name)
+        {
+            GameObject go = Engine.Find(name) ?? Engine.AllObjects().FirstOrDefault(g => g.name == name);
+            if (go == null) return name + ": not found";
+            string s = go.name + ": active=" + go.activeInHierarchy + " position=" + go.transform.position + " scale=" + go.transform.lossyScale;
+            SpriteRenderer sr = go.GetComponent<SpriteRenderer>();
+            if (sr != null) s += " sprite=" + (sr.sprite != null ? sr.sprite.name : "none") + (sr.enabled ? "" : " (hidden)") + " alpha=" + sr.color.a.ToString("0.##");
+            Renderer r = go.GetComponent<Renderer>();
+            if (r != null && r.material.mainTexture != null) s += " texture=" + r.material.mainTexture.name;
+            TextMesh tm = go.GetComponent<TextMesh>();
+            if (tm != null) s += " text=\"" + tm.text + "\"";
+            return s;
+        }
+    }
+}
