@@ -262,7 +262,7 @@ public static class ControlMouseEvents
     /// all_but_plus_inv, except_dialog, except_diary and main_scene, and 1 for map_scene,
     /// singleObj, exit_scene and btn_diary_map. gObj is read only by singleObj.
     /// </summary>
-    public static int LockMouseEvent(En_typeLockMouse typeLock, GameObject gObj)
+    public static int LockMouseEvent(En_typeLockMouse typeLock, GameObject gObj = null)
     {
         int count_lock = 1;
         Vector3 v3t;
@@ -443,7 +443,7 @@ public static class ControlMouseEvents
     /// decrement first, then rebuild the trigger from whatever is still open; with nothing open the
     /// counters stay at zero.
     /// </summary>
-    public static int UnLockMouseEvent(En_typeLockMouse typeLock, GameObject gObj)
+    public static int UnLockMouseEvent(En_typeLockMouse typeLock, GameObject gObj = null)
     {
         int count_lock = 1;
         Vector3 v3t;

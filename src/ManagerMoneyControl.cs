@@ -143,7 +143,7 @@ public static class ManagerMoneyControl
     /// <summary>
     /// Runs a flow with the default 15 ticks of 0.05 each.
     /// </summary>
-    public static void FlowMoney(En_SourceMoneyFlow fromType, En_SourceMoneyFlow toType, GameObject FromObj, GameObject ToObj)
+    public static void FlowMoney(En_SourceMoneyFlow fromType, En_SourceMoneyFlow toType, GameObject FromObj = null, GameObject ToObj = null)
     {
         FlowMoney(fromType, toType, FromObj, ToObj,Def_TimeOneTickFlowMoney, Def_CountTickFlowMoney);
 

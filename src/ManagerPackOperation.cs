@@ -32,7 +32,7 @@ public static class ManagerPackOperation
     public static bool F_pack_pulse_active = false;
     public static bool F_pack_ripple_active = false;
     // SCALING_PACK
-    public static void QueueScaleSprite(GameObject gObjToScale, float koef, bool absscale, bool take_cur_size, float time_scale, bool will_disable, bool will_unvisible)
+    public static void QueueScaleSprite(GameObject gObjToScale, float koef, bool absscale = true, bool take_cur_size = true, float time_scale = 0.3f, bool will_disable = false, bool will_unvisible = false)
     {
         // A null object is ignored. Example: localScale (2,2,1), koef 1.5, take_cur_size true and
         // absscale false give a target x and y of 3. With absscale true the target is 1.5 whatever
@@ -189,8 +189,8 @@ public static class ManagerPackOperation
     /// appearORdisappear picks the default start alpha (0 when true, 1 when false) and the end
     /// callback name. end_alpha alone sets where the fade stops.
     /// </summary>
-    public static void QueueAppearDisappearSprite(GameObject gObjToAlpha, float time_dis_app,  float end_alpha, bool appearORdisappear,
-    bool take_cur_alpha, bool will_disable, bool will_unvisible)
+    public static void QueueAppearDisappearSprite(GameObject gObjToAlpha, float time_dis_app,  float end_alpha = 0.0f, bool appearORdisappear = false,
+    bool take_cur_alpha = true, bool will_disable = false, bool will_unvisible = false)
     {
         if(gObjToAlpha != null)
         {
@@ -314,7 +314,7 @@ public static class ManagerPackOperation
     /// Works like RemoveFromQueueScalingPack: either the whole fade queue or the first entry for
     /// remObj is dropped, and the alpha stays where it was.
     /// </summary>
-    public static void RemoveFromQueueAppearDisappearPack(GameObject remObj, bool full_remove)
+    public static void RemoveFromQueueAppearDisappearPack(GameObject remObj, bool full_remove = false)
     {
         if(DictAlphaObj != null)
         {
@@ -339,7 +339,7 @@ public static class ManagerPackOperation
     }
     // PULSE_PACK
     public static void QueuePulseSprite(GameObject gObjForPulse, float time_appear, float time_disappear, //время затрачиваемой на появление и пропадание, всё остальное идентично соответствующему методу
-        float up_alpha, float low_alpha, bool bstart_direction, bool take_cur_alpha, float startAlpha)
+        float up_alpha, float low_alpha, bool bstart_direction = true, bool take_cur_alpha = true, float startAlpha = 1.0f)
     {
         if(gObjForPulse != null)
         {

@@ -111,7 +111,8 @@ public static class ManagerRenderMenuClass  // статич класс для ф
 	public enum En_opening_type
 	{
 		vert_bands,      // создание объекта открытия раздвоением, создаются верт полоски  
-		horiz_bands      // открытие горизонтальными полосками
+		horiz_bands,      // открытие горизонтальными полосками
+		one_band
 	}
 
 	/// <summary>
@@ -143,7 +144,7 @@ public static class ManagerRenderMenuClass  // статич класс для ф
 	/// every item of ListgObjAdd; for a key that exists, only gObjAdd is appended and ListgObjAdd
 	/// is not read.
 	/// </summary>
-	public static void AddObjToDictionaryRendMenu (string keyName, GameObject gObjAdd, List<GameObject> ListgObjAdd)
+	public static void AddObjToDictionaryRendMenu (string keyName, GameObject gObjAdd, List<GameObject> ListgObjAdd = null)
 	{
 		if (!String.IsNullOrEmpty(keyName))
 		{

@@ -18,6 +18,11 @@ using UnityEngine.SceneManagement;
 
 public static class ManagerSound
 {
+    /// <summary>
+    /// Sound types of PlaySound; atomic is a one-shot effect.
+    /// </summary>
+    public enum En_soundOutLoop { atomic = 2 };
+
 	/// <summary>
 	/// Loop channels run from Loop_Channel to Loop_Channel+3 (2 to 5) and effect channels from
 	/// EffSnd_Channel to EffSnd_Channel+9 (6 to 15), so together they fill the 16 channels counted
@@ -69,7 +74,7 @@ public static class ManagerSound
     /// free. Type 0 is background, 1 looping ambience, 2 effect and 3 dialogue; any other type
     /// returns 255.
     /// </summary>
-    public static byte PlaySound(string NameSound,byte type)
+    public static byte PlaySound(string NameSound,byte type = 2)
     {
 		AudioClip BufClip;
         if (type == 0)

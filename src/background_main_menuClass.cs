@@ -73,7 +73,7 @@ public class background_main_menuClass : sceneTemplateClass {
 			Debug.Log("click on menu background");
 
 			//*only if the player name input is not opened
-			if (!MainMenuGlobClass.PCanvasEnterName.GetComponent<ui_enter_player_name> ().IsOpen ()) {
+			if (!MainMenuGlobClass.PCanvasEnterName.GetComponent<gui_enter_player_name> ().IsOpen ()) {
 
 				//*check who opened
 				string lstr_opened_key_submenu = ManagerRenderMenuClass.GetOpenedKeyMenu();
@@ -100,7 +100,7 @@ public class background_main_menuClass : sceneTemplateClass {
 
 						//**is not profile submenu, or profile is closed
 						if ((MainMenuGlobClass.CurOpenSubMenu != MainMenuGlobClass.En_typeSubMenu.profile) ||
-							( (MainMenuGlobClass.Pgui_enter_player_name.alphaBlendingSt == CanvasSpScript.En_alphaBlendingSt.none) && 
+							( (MainMenuGlobClass.Pgui_enter_player_name.alphaBlendingSt == gui_enter_player_name.EnDlgState.Closed) && 
 							MainMenuGlobClass.ScriptBgDeleteProfile.bOpening == false &&
 							MainMenuGlobClass.ScriptBgDeleteProfile.bOpened == false)
 							){

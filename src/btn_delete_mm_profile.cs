@@ -101,11 +101,11 @@ public class btn_delete_mm_profile : MonoBehaviour, I3dScaleInitParam
 			buttonfont_chang_img_behav component = gameObject.GetComponent<buttonfont_chang_img_behav>();
 			if (component != null)
 			{
-				component.SetInActive(bActivity: false);
+				component.SetInActive(false);
 			}
 			else
 			{
-				gameObject.GetComponent<button_chang_img_behav>().SetInActive(bActivity: false);
+				gameObject.GetComponent<button_chang_img_behav>().SetInActive(false);
 			}
 		}
 		MainMenuGlobClass.OpenMsgDeleteProfile();
@@ -113,7 +113,7 @@ public class btn_delete_mm_profile : MonoBehaviour, I3dScaleInitParam
 
 	public void OnOpeningEnterNameDialog()
 	{
-		PBtnImgChBehav.SetInActive(bActivity: false);
+		PBtnImgChBehav.SetInActive(false);
 	}
 
 	public void OnCloseEnterNameDialog()
@@ -131,11 +131,11 @@ public class btn_delete_mm_profile : MonoBehaviour, I3dScaleInitParam
 		}
 		if (flag)
 		{
-			PBtnImgChBehav.SetInActive(bActivity: true);
+			PBtnImgChBehav.SetInActive(true);
 		}
 		else
 		{
-			PBtnImgChBehav.SetInActive(bActivity: false);
+			PBtnImgChBehav.SetInActive(false);
 		}
 	}
 }

@@ -96,16 +96,16 @@ public class btn_new_mm_profile : MonoBehaviour, I3dScaleInitParam
 			buttonfont_chang_img_behav component = gameObject.GetComponent<buttonfont_chang_img_behav>();
 			if (component != null)
 			{
-				component.SetInActive(bActivity: false);
+				component.SetInActive(false);
 			}
 			else
 			{
-				gameObject.GetComponent<button_chang_img_behav>().SetInActive(bActivity: false);
+				gameObject.GetComponent<button_chang_img_behav>().SetInActive(false);
 			}
 		}
 		// Both profile buttons are disabled while the name dialog is open; OnCloseEnterNameDialog
 		// re-enables this one.
-		PBtnImgChBehav.SetInActive(bActivity: false);
+		PBtnImgChBehav.SetInActive(false);
 		PBtnDeleteProfile.OnOpeningEnterNameDialog();
 		// Every slot needs a BoxCollider2D. Colliders stay off until OnCloseEnterNameDialog turns
 		// them back on.
@@ -135,7 +135,7 @@ public class btn_new_mm_profile : MonoBehaviour, I3dScaleInitParam
 				break;
 			}
 		}
-		MainMenuGlobClass.PCanvasEnterName.GetComponent<ui_enter_player_name>().OpenEnterNameDialog();
+		MainMenuGlobClass.PCanvasEnterName.GetComponent<gui_enter_player_name>().OpenEnterNameDialog();
 	}
 
 	/// <summary>
@@ -156,11 +156,11 @@ public class btn_new_mm_profile : MonoBehaviour, I3dScaleInitParam
 		}
 		if (num == MainMenuGlobClass.DEF_count_player_profile)
 		{
-			PBtnImgChBehav.SetInActive(bActivity: false);
+			PBtnImgChBehav.SetInActive(false);
 		}
 		else
 		{
-			PBtnImgChBehav.SetInActive(bActivity: true);
+			PBtnImgChBehav.SetInActive(true);
 		}
 		foreach (GameObject item2 in MainMenuGlobClass.ListPlayersProfile)
 		{

@@ -136,7 +136,7 @@ public class btn_ok_delete_profile : MonoBehaviour
 				TMeshTextObj.color = color2;
 				// The button is switched to active only once fully visible; closing never changes
 				// its active state.
-				PBtnImgChBehav.SetInActive(bActivity: true);
+				PBtnImgChBehav.SetInActive(true);
 				bOpening = false;
 			}
 			else

@@ -221,6 +221,14 @@ public class gui_enter_player_name : MonoBehaviour {
 	/// set. The scale factors are recomputed here, using the wide reference width when wide-screen
 	/// mode is on.
 	/// </summary>
+	/// <summary>
+	/// True from OpenEnterNameDialog until the fade-out ends.
+	/// </summary>
+	public bool IsOpen()
+	{
+		return alphaBlendingSt != EnDlgState.Closed;
+	}
+
 	public void OpenEnterNameDialog()
 	{
 		bShowNameEqual = false;

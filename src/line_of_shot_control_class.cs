@@ -121,7 +121,7 @@ public class line_of_shot_control_class : MonoBehaviour {
 				b_delete_all_paricles=true;
 				b_activate_hit=true;
 				hit_pos=control_effect_clearit8_class.ConvertWorldOrthoToWorldPersp(hit_pos,ObjHitLineOfShotTemplate.transform.position.z);
-				control_effect_clearit8_class.EventLastShotFly(index_lineshot);
+				control_effect_clearit8_class.EventLastShotFly.Invoke(index_lineshot);
 				Pline_control_of_shot_control_class.OnLastLineShotArrived();
 			}
 			else{
@@ -129,7 +129,7 @@ public class line_of_shot_control_class : MonoBehaviour {
 				Pline_control_of_shot_control_class.OnGranicaLineOfShot();
 				b_activate_hit=true;
 				if(b_i_am_last){
-					control_effect_clearit8_class.EventLastShotFly(index_lineshot);
+					control_effect_clearit8_class.EventLastShotFly.Invoke(index_lineshot);
 					Pline_control_of_shot_control_class.OnLastLineShotArrived();
 				}
 			}
@@ -166,7 +166,7 @@ public class line_of_shot_control_class : MonoBehaviour {
 				}
 				b_activate_hit=true;
 				hit_pos2=control_effect_clearit8_class.ConvertWorldOrthoToWorldPersp(obj_collis_other.transform.position,ObjHitLineOfShotTemplate.transform.position.z);
-				control_effect_clearit8_class.EventItemDestroyedByShot(obj_collis_other);
+				control_effect_clearit8_class.EventItemDestroyedByShot.Invoke(obj_collis_other);
 			}
 			else{
 				if(b_kill_target){
@@ -180,8 +180,8 @@ public class line_of_shot_control_class : MonoBehaviour {
 						b_delete_all_paricles=true;
 						b_activate_hit=true;
 						hit_pos2=control_effect_clearit8_class.ConvertWorldOrthoToWorldPersp(obj_collis_other.transform.position,ObjHitLineOfShotTemplate.transform.position.z);
-						control_effect_clearit8_class.EventItemDestroyedByShot(obj_collis_other);
-						control_effect_clearit8_class.EventLastShotFly(index_lineshot);
+						control_effect_clearit8_class.EventItemDestroyedByShot.Invoke(obj_collis_other);
+						control_effect_clearit8_class.EventLastShotFly.Invoke(index_lineshot);
 						Pline_control_of_shot_control_class.OnLastLineShotArrived();
 					}
 					else if(b_i_am_last){
@@ -191,8 +191,8 @@ public class line_of_shot_control_class : MonoBehaviour {
 						}
 						b_activate_hit=true;
 						hit_pos2=control_effect_clearit8_class.ConvertWorldOrthoToWorldPersp(obj_collis_other.transform.position,ObjHitLineOfShotTemplate.transform.position.z);
-						control_effect_clearit8_class.EventItemDestroyedByShot(obj_collis_other);
-						control_effect_clearit8_class.EventLastShotFly(index_lineshot);
+						control_effect_clearit8_class.EventItemDestroyedByShot.Invoke(obj_collis_other);
+						control_effect_clearit8_class.EventLastShotFly.Invoke(index_lineshot);
 						Pline_control_of_shot_control_class.OnLastLineShotArrived();
 					}
 					else{
@@ -206,13 +206,13 @@ public class line_of_shot_control_class : MonoBehaviour {
 						b_delete_all_paricles=true;
 						b_activate_hit=true;
 						hit_pos2=control_effect_clearit8_class.ConvertWorldOrthoToWorldPersp(obj_collis_other.transform.position,ObjHitLineOfShotTemplate.transform.position.z);
-						control_effect_clearit8_class.EventLastShotFly(index_lineshot);
+						control_effect_clearit8_class.EventLastShotFly.Invoke(index_lineshot);
 						Pline_control_of_shot_control_class.OnLastLineShotArrived();
 					}
 					else if(b_i_am_last){
 						b_activate_hit=true;
 						hit_pos2=control_effect_clearit8_class.ConvertWorldOrthoToWorldPersp(obj_collis_other.transform.position,ObjHitLineOfShotTemplate.transform.position.z);
-						control_effect_clearit8_class.EventLastShotFly(index_lineshot);
+						control_effect_clearit8_class.EventLastShotFly.Invoke(index_lineshot);
 						Pline_control_of_shot_control_class.OnLastLineShotArrived();
 					}
 					else{
@@ -231,7 +231,7 @@ public class line_of_shot_control_class : MonoBehaviour {
 			}
 			b_activate_hit=true;
 			hit_pos2=control_effect_clearit8_class.ConvertWorldOrthoToWorldPersp(obj_collis_other.transform.position,ObjHitLineOfShotTemplate.transform.position.z);
-			control_effect_clearit8_class.EventItemDestroyedByShot(obj_collis_other);
+			control_effect_clearit8_class.EventItemDestroyedByShot.Invoke(obj_collis_other);
 		}
 
 		return hit_pos2;
@@ -241,7 +241,7 @@ public class line_of_shot_control_class : MonoBehaviour {
 		if(b_delete_all_paricles){
 			// Reports the last shot again on the clearing frame, as the collision handler already
 			// did.
-			control_effect_clearit8_class.EventLastShotFly(index_lineshot);
+			control_effect_clearit8_class.EventLastShotFly.Invoke(index_lineshot);
 
 			// Removes from the front and destroys each particle until the list is empty; the
 			// emptied list is then handed to the effect controller.

@@ -138,6 +138,11 @@ namespace UnityEngine
         public void SetFloat(string n, float v) { props[n] = v; }
         public float GetFloat(string n) { object v; return props.TryGetValue(n, out v) ? (float)v : 0f; }
         public void SetInt(string n, int v) { props[n] = (float)v; }
+        readonly HashSet<string> keywords = new HashSet<string>();
+        public void EnableKeyword(string k) { keywords.Add(k); }
+        public void DisableKeyword(string k) { keywords.Remove(k); }
+        public bool IsKeywordEnabled(string k) { return keywords.Contains(k); }
+        public void SetTextureOffset(string n, Vector2 offset) { props[n + "_ST_offset"] = offset; if (n == "_MainTex") mainTextureOffset = offset; }
         public void SetColor(string n, Color v) { props[n] = v; }
         public Color GetColor(string n) { object v; return props.TryGetValue(n, out v) ? (Color)v : Color.white; }
         public void SetVector(string n, Vector4 v) { props[n] = v; }
@@ -215,4 +220,9 @@ namespace UnityEngine
         public static AsyncOperation UnloadUnusedAssets() { return new AsyncOperation(); }
         public static void UnloadAsset(Object o) { }
     }
+}
+
+namespace UnityEngine.Rendering
+{
+    public enum BlendMode { Zero = 0, One = 1, SrcAlpha = 5, OneMinusSrcAlpha = 10 }
 }

@@ -93,8 +93,10 @@ namespace UnityEngine
 
     public enum CameraClearFlags { Skybox = 1, Color = 2, SolidColor = 2, Depth = 3, Nothing = 4 }
 
+    public enum CameraType { Game = 1, SceneView = 2, Preview = 4 }
     public class Camera : Behaviour
     {
+        public CameraType cameraType { get; set; } = CameraType.Game;
         public bool orthographic { get; set; } = true;
         public float orthographicSize { get; set; } = 5f;
         public float fieldOfView { get; set; } = 60f;
@@ -177,6 +179,7 @@ namespace UnityEngine
         float stateTime, stateLength;
         public RuntimeAnimatorController runtimeAnimatorController { get; set; }
         public float speed { get; set; } = 1f;
+        public float playbackTime { get; set; }
         public bool applyRootMotion { get; set; }
 
         /// <summary>Each line of animations.txt: controller trigger-or-state seconds [message].</summary>
@@ -294,15 +297,20 @@ namespace UnityEngine
         public float intensity { get; set; } = 1f;
         public float range { get; set; } = 10f;
         public float spotAngle { get; set; } = 30f;
+        public int cullingMask { get; set; } = -1;
     }
 
     public enum ParticleSystemStopBehavior { StopEmittingAndClear, StopEmitting }
+    public enum ParticleSystemGradientMode { Color, TwoColors }
     public class ParticleSystem : Component
     {
         public struct MinMaxGradient
         {
             public Color color;
-            public MinMaxGradient(Color c) { color = c; }
+            public Color colorMin, colorMax;
+            public ParticleSystemGradientMode mode { get; set; }
+            public MinMaxGradient(Color c) { color = c; colorMin = colorMax = c; mode = ParticleSystemGradientMode.Color; }
+            public MinMaxGradient(Color min, Color max) { color = max; colorMin = min; colorMax = max; mode = ParticleSystemGradientMode.TwoColors; }
             public static implicit operator MinMaxGradient(Color c) { return new MinMaxGradient(c); }
         }
         public struct MinMaxCurve
@@ -356,7 +364,10 @@ namespace UnityEngine
         public int particleCount { get { return count; } }
         public float time { get; set; }
         public void Play() { Play(true); }
-        public void Play(bool withChildren) { playingNow = true; isPaused = false; if (withChildren) foreach (var c in Children()) c.Play(false); }
+        float startedAt;
+        /// <summary>A playing system lives while it loops, or for its duration and one particle lifetime.</summary>
+        public bool IsAlive() { return playingNow && (settings.loop || Time.time - startedAt < settings.duration + settings.startLifetime.constant); }
+        public void Play(bool withChildren) { playingNow = true; startedAt = Time.time; isPaused = false; if (withChildren) foreach (var c in Children()) c.Play(false); }
         public void Stop() { Stop(true); }
         public void Stop(bool withChildren) { playingNow = false; if (withChildren) foreach (var c in Children()) c.Stop(false); }
         public void Stop(bool withChildren, ParticleSystemStopBehavior b) { Stop(withChildren); if (b == ParticleSystemStopBehavior.StopEmittingAndClear) count = 0; }

@@ -218,7 +218,7 @@ namespace UnityEngine.UI
     public class Image : Graphic { public Sprite sprite { get; set; } }
     public class Text : Graphic { public string text { get; set; } = ""; public int fontSize { get; set; } public Font font { get; set; } }
     public class Button : MonoBehaviour { public Events.UnityEvent onClick = new Events.UnityEvent(); }
-    public class GraphicRaycaster : MonoBehaviour { }
+    public class GraphicRaycaster : MonoBehaviour { public bool ignoreReversedGraphics { get; set; } }
     public class CanvasScaler : MonoBehaviour
     {
         public enum ScaleMode { ConstantPixelSize, ScaleWithScreenSize, ConstantPhysicalSize }
@@ -227,6 +227,8 @@ namespace UnityEngine.UI
         public Vector2 referenceResolution { get; set; }
         public ScreenMatchMode screenMatchMode { get; set; }
         public float matchWidthOrHeight { get; set; }
+        public float scaleFactor { get; set; } = 1f;
+        public float referencePixelsPerUnit { get; set; } = 100f;
     }
 }
 

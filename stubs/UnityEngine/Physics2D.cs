@@ -90,6 +90,7 @@ namespace UnityEngine
         public bool enabled { get; set; } = true;
         public bool convex { get; set; }
         public Mesh sharedMesh { get; set; }
+        public Bounds bounds { get { return new Bounds(transform.position, transform.lossyScale); } }
     }
 
     public class Rigidbody2D : Component
@@ -97,6 +98,7 @@ namespace UnityEngine
         public Vector2 velocity { get; set; }
         public float angularVelocity { get; set; }
         public float gravityScale { get; set; } = 1f;
+        public PhysicsMaterial2D sharedMaterial { get; set; }
         public float mass { get; set; } = 1f;
         public float drag { get; set; }
         public float angularDrag { get; set; } = 0.05f;
@@ -177,6 +179,7 @@ namespace UnityEngine
         static bool InMask(Collider2D c, int mask) { return (mask & (1 << c.gameObject.layer)) != 0; }
 
         public static Collider2D OverlapPoint(Vector2 p) { return OverlapPoint(p, -1); }
+        public static Collider2D OverlapPoint(Vector2 p, int mask, float minDepth, float maxDepth) { return Live().FirstOrDefault(c => InMask(c, mask) && c.transform.position.z >= minDepth && c.transform.position.z <= maxDepth && c.OverlapPoint(p)); }
         public static Collider2D OverlapPoint(Vector2 p, int mask) { return Live().FirstOrDefault(c => InMask(c, mask) && c.OverlapPoint(p)); }
         public static Collider2D[] OverlapPointAll(Vector2 p) { return Live().Where(c => c.OverlapPoint(p)).ToArray(); }
         public static Collider2D OverlapCircle(Vector2 p, float r) { return Live().FirstOrDefault(c => (Closest(c, p) - p).magnitude <= r); }
