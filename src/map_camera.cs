@@ -1,11 +1,16 @@
 /*
- * The persistent map camera. When the scene the map returns to has opened, EndClosingMap ends
- * the map's closing state.
+ * The persistent map camera. It registers itself with the global manager; when the scene the map
+ * returns to has opened, EndClosingMap ends the map's closing state.
  */
 using UnityEngine;
 
 public class map_camera : MonoBehaviour
 {
+	void Awake()
+	{
+		ManagerGlobaLFunc.Instance.InitSettingMapCamera(GetComponent<Camera>());
+	}
+
 	public void EndClosingMap()
 	{
 		ManagerMap.F_map_closing = false;

@@ -1,7 +1,7 @@
 /*
  * Stand-in for the TexturePacker atlas loader (third-party, not served by any registry). An atlas
- * is known when its art is listed in Resources/art.txt; its frames come back as blank textures
- * named after the frame. Nothing is drawn.
+ * is known when its art is listed in Resources/art.txt; the frame names listed after it on that line
+ * come back as blank textures of that name, and any other frame as null. Nothing is drawn.
  */
 using System.Collections.Generic;
 using UnityEngine;
@@ -10,11 +10,12 @@ using UnityEngine;
 public class TPAtlas
 {
     public readonly string path;
-    public TPAtlas(string path) { this.path = path; }
+    readonly string[] frames;
+    public TPAtlas(string path) { this.path = path; frames = Resources.Frames(path); }
 
     public Texture2D getUnityTexture(string frameName)
     {
-        return new Texture2D(frameName);
+        return System.Array.IndexOf(frames, frameName) >= 0 ? new Texture2D(frameName) : null;
     }
 }
 

@@ -187,7 +187,15 @@ namespace UnityEngine
                 string f = Path.Combine(Root, "art.txt");
                 listed = File.Exists(f) ? File.ReadAllLines(f).Select(l => l.Trim()).Where(l => l.Length > 0 && !l.StartsWith("#")).ToList() : new List<string>();
             }
-            return listed.Any(e => e.EndsWith("/") ? path.StartsWith(e, StringComparison.Ordinal) : e == path);
+            return listed.Any(e => e.EndsWith("/") ? path.StartsWith(e, StringComparison.Ordinal) : e.Split(' ')[0] == path);
+        }
+
+        /// <summary>The frame names listed after an atlas path in Resources/art.txt.</summary>
+        internal static string[] Frames(string path)
+        {
+            Listed(path);
+            string line = listed.FirstOrDefault(e => e.Split(' ')[0] == path);
+            return line == null ? new string[0] : line.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries).Skip(1).ToArray();
         }
 
         static string Leaf(string path) { int i = path.LastIndexOf('/'); return i < 0 ? path : path.Substring(i + 1); }

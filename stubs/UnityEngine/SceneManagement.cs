@@ -54,6 +54,8 @@ namespace UnityEngine.SceneManagement
             Time.LevelLoaded();
             Engine.Output("[scene] " + name);
             Builder?.Invoke(name);
+            foreach (GameObject go in Engine.AllObjects().Where(g => g.activeInHierarchy).ToList())
+                Engine.Send(go, "OnLevelWasLoaded", active.buildIndex, true, SendMessageOptions.DontRequireReceiver);
             sceneLoaded?.Invoke(active, LoadSceneMode.Single);
         }
 
