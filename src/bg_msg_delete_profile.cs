@@ -16,6 +16,8 @@ public class bg_msg_delete_profile : MonoBehaviour {
 	
 void Start() {   
 	MainMenuGlobClass.SetReference_bg_delete_profile(gameObject);
+	MainMenuGlobClass.SetReference_text1bg_delete_profile(transform.GetChild(0).gameObject);
+	MainMenuGlobClass.SetReference_text2bg_delete_profile(transform.GetChild(1).gameObject);
 	gameObject.SetActive(false);
 	
 	spRend = gameObject.GetComponent<SpriteRenderer>();

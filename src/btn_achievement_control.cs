@@ -38,6 +38,7 @@ public class btn_achievement_control : MonoBehaviour
 	/// -- called when the script has started working
 	void Start () 
 	{
+		MainMenuGlobClass.SetReferenceBtnAchievementObj(gameObject);
 		PMClobalFunc = ManagerGlobaLFunc.Instance;
 
 		// запускается когда скрипт начинает работать (когда обновляется)

@@ -34,6 +34,7 @@ public class btn_credits_control : MonoBehaviour
 	/// -- called when the script has started working
 	void Start () 
 	{
+		MainMenuGlobClass.SetReferenceBtnCreditsObj(gameObject);
 		// запускается когда скрипт начинает работать (когда обновляется)
 		buttonfont_chang_img_behav ScptBtnFontBehaviour = gameObject.GetComponent<buttonfont_chang_img_behav>();
 

@@ -43,6 +43,7 @@ public class btn_difficult_control : MonoBehaviour
 
     // ==============================================================================
     void Start () {
+        MainMenuGlobClass.SetReferenceBtnDifficultObj(gameObject);
         buttonfont_chang_img_behav pmyBtnFontChangeTextImg;
 		StructDefineGuiBtnWithFont pStrGuiForBtn;
 

@@ -29,6 +29,7 @@ public class btn_exit_control : MonoBehaviour
     // ==============================================================================
     void Start ()
 	{
+        MainMenuGlobClass.SetReferenceBtnExitObj(gameObject);
         buttonfont_chang_img_behav pmyBtnFontChangeTextImg;
 		StructDefineGuiBtnWithFont pStrGuiForBtn;
 

@@ -103,6 +103,7 @@ public class btn_options_control : MonoBehaviour {
     }
 
     void Start () {
+        MainMenuGlobClass.SetReferenceBtnOptionsObj(gameObject);
         //  Установка параметров меняющегося текста-изображения кнопки:
         buttonfont_chang_img_behav Pbtn_chang_img_beh = gameObject.GetComponent<buttonfont_chang_img_behav>();
         // Every field is assigned before the struct is passed on, as C# requires for a local

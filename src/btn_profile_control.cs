@@ -19,6 +19,7 @@ public class btn_profile_control : MonoBehaviour {
 
     // Use this for initialization
     void Start () {
+        MainMenuGlobClass.SetReferenceBtnProfileObj(gameObject);
         //  Установка параметров меняющегося текста-изображения кнопки:
         buttonfont_chang_img_behav Pbtn_chang_img_beh = gameObject.GetComponent<buttonfont_chang_img_behav>();
         // All struct fields are set before the struct is used. The label comes from tag

@@ -157,6 +157,7 @@ public class gui_enter_player_name : MonoBehaviour {
 		}
 		
 		MainMenuGlobClass.SetReferenceEnterNameDummyObj(this.gameObject);
+		MainMenuGlobClass.SetReferenceCanvasEnterName(this.gameObject);
 		
 		PguiStyleLabelTitle = new GUIStyle ();
 		PguiStyleLabelTitle.fontSize = 32;

@@ -1,0 +1,32 @@
+// Starts the game as the README does, in its own process with its own data folder, types the given
+// lines into it and gives back what it printed.
+using System;
+using System.Diagnostics;
+using System.IO;
+
+namespace Game.Tests
+{
+    internal sealed class GameRun
+    {
+        public readonly string DataDir = Path.Combine(Path.GetTempPath(), "game-tests-" + Guid.NewGuid().ToString("N"));
+
+        public string Play(params string[] lines)
+        {
+            var psi = new ProcessStartInfo("dotnet", "\"" + Path.Combine(AppContext.BaseDirectory, "Game.dll") + "\"")
+            {
+                RedirectStandardInput = true, RedirectStandardOutput = true, RedirectStandardError = true,
+                UseShellExecute = false, WorkingDirectory = AppContext.BaseDirectory,
+            };
+            psi.Environment["GAME_DATA_DIR"] = DataDir;
+            using (Process p = Process.Start(psi))
+            {
+                var err = p.StandardError.ReadToEndAsync();
+                foreach (string l in lines) p.StandardInput.WriteLine(l);
+                p.StandardInput.WriteLine("quit");
+                string output = p.StandardOutput.ReadToEnd();
+                p.WaitForExit();
+                return output + err.Result;
+            }
+        }
+    }
+}
