@@ -22,6 +22,7 @@ public class slider_mouse_events : MonoBehaviour, I3dScaleInitParam {
 void Awake() {
 	Pbtn_music_mute = GameObject.Find("music_mute_mm_opt").GetComponent<btn_music_mute>();
 	Pbtn_sound_mute = GameObject.Find("sound_mute_mm_opt").GetComponent<btn_sound_mute>();
+	Pbtn_ambient_mute = GameObject.Find("ambient_mute_mm_opt").GetComponent<btn_ambient_mute>();
 }
 //------------------------------------------------------------	
 void Start() {
