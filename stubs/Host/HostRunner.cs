@@ -27,6 +27,7 @@ namespace Host
             string line;
             while (!Application.quitRequested && (line = Console.ReadLine()) != null)
                 if (!Command(line)) break;
+            Quit();
             return 0;
         }
 
@@ -43,6 +44,13 @@ namespace Host
         {
             Engine.Reset(); Time.Reset(); Animator.Reset(); Physics2D.Reset(); SceneManager.Reset();
             PlayerPrefs.Reload(); Engine.Exceptions.Clear(); Application.quitRequested = false;
+        }
+
+        /// <summary>Tells every object that the game is closing, as the engine does on quit.</summary>
+        public static void Quit()
+        {
+            foreach (GameObject go in Engine.AllObjects().Where(g => g.activeInHierarchy).ToList())
+                Engine.Send(go, "OnApplicationQuit", null, false, SendMessageOptions.DontRequireReceiver);
         }
 
         public static void Frame() { Engine.Frame(FrameTime); }

@@ -126,7 +126,8 @@ namespace UnityEngine
         public static string dataPath { get { return AppContext.BaseDirectory; } }
         public static string productName { get { return "game"; } }
         public static string version { get { return "1.0"; } }
-        public static RuntimePlatform platform { get { return RuntimePlatform.LinuxPlayer; } }
+        /// <summary>The desktop player whose saves the game keeps under persistentDataPath.</summary>
+        public static RuntimePlatform platform { get { return RuntimePlatform.OSXPlayer; } }
         public static bool isPlaying { get { return true; } }
         public static bool isEditor { get { return false; } }
         public static int targetFrameRate { get; set; }
