@@ -1,0 +1,75 @@
+using System.IO;
+using Xunit;
+
+namespace Game.Tests
+{
+    public class MainMenuTests
+    {
+        static readonly string[] NewPlayer = { "wait 5", "type Anna", "wait 1", "click OK", "wait 3" };
+
+        static string[] After(params string[] lines)
+        {
+            var all = new System.Collections.Generic.List<string>(NewPlayer);
+            all.AddRange(lines);
+            return all.ToArray();
+        }
+
+        static string Save(GameRun run) { return File.ReadAllText(Path.Combine(run.DataDir, "gamesave.sav")); }
+
+        [Fact]
+        public void OptionsAreKeptAndReadBackOnTheNextStart()
+        {
+            var run = new GameRun();
+            run.Play(After("click btn_options_mm", "wait 2", "click slider_sound_part_07_mm_opt", "wait 1",
+                "click music_mute_mm_opt", "wait 1", "click fullscreen_control_mm_opt", "wait 1"));
+            string save = Save(run);
+            Assert.Contains("<soundVolume>0.8</soundVolume>", save);
+            Assert.Contains("<musicMuting>true</musicMuting>", save);
+            Assert.Contains("<fullScreen>false</fullScreen>", save);
+
+            string output = run.Play("wait 5", "click btn_options_mm", "wait 2", "show slider_sound_part_07_mm_opt",
+                "show slider_sound_part_08_mm_opt", "show music_mute_mm_opt", "show fullscreen_control_mm_opt");
+            Assert.Contains("slider_sound_part_07_mm_opt: active=True position=(3.8, 2.0, 0.0) scale=(1.0, 1.0, 1.0) sprite=none alpha=1", output);
+            Assert.Contains("slider_sound_part_08_mm_opt: active=True position=(4.2, 2.0, 0.0) scale=(1.0, 1.0, 1.0) sprite=none alpha=0", output);
+            Assert.Contains("sprite=sp_TexMute", output);
+            Assert.Contains("sprite=sp_TexFullScrOff", output);
+            Assert.DoesNotContain("Exception", output);
+        }
+
+        [Fact]
+        public void DifficultyIsStoredForThePlayerAndShownOnItsButton()
+        {
+            var run = new GameRun();
+            string output = run.Play(After("click btn_difficult_mm", "wait 2", "click btn_hard_mode_mm_diffclt", "wait 2",
+                "show btn_light_mode_mm_diffclt", "show btn_hard_mode_mm_diffclt"));
+            Assert.Contains("btn_light_mode_mm_diffclt: active=True position=(1.0, 1.0, 0.0) scale=(1.0, 1.0, 1.0) sprite=sp_TexOff", output);
+            Assert.Contains("btn_hard_mode_mm_diffclt: active=True position=(3.0, 1.0, 0.0) scale=(1.0, 1.0, 1.0) sprite=sp_TexOn", output);
+            Assert.Contains("<DifficultMode>3</DifficultMode>", Save(run));
+            Assert.DoesNotContain("Exception", output);
+        }
+
+        [Fact]
+        public void CreditsOpenAndCloseWhenAnotherSubmenuOpens()
+        {
+            string output = new GameRun().Play(After("click btn_credits_mm", "wait 2", "show BgCreditsMenu",
+                "click btn_options_mm", "wait 2", "show BgCreditsMenu"));
+            int open = output.IndexOf("BgCreditsMenu: active=True");
+            Assert.True(open >= 0);
+            Assert.True(output.IndexOf("BgCreditsMenu: active=False", open) > open);
+        }
+
+        [Fact]
+        public void ExitQuitsThroughApplicationQuit()
+        {
+            Assert.Contains("Application.Quit", new GameRun().Play(After("click btn_exit_mm", "wait 3")));
+        }
+
+        [Fact]
+        public void PlayClosesTheMainMenuAndLoadsTheLevelMenu()
+        {
+            string output = new GameRun().Play(After("click btn_play_mm_2", "wait 5"));
+            Assert.Contains("in ExitCurrentSceneAndLoadNext opening level_menu_ci5", output);
+            Assert.Contains("[scene] level_menu_ci5", output);
+        }
+    }
+}
