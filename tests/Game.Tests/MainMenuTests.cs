@@ -71,5 +71,21 @@ namespace Game.Tests
             Assert.Contains("in ExitCurrentSceneAndLoadNext opening level_menu_ci5", output);
             Assert.Contains("[scene] level_menu_ci5", output);
         }
+            [Fact]
+        public void TheDoubleGameSwitchIsKeptInTheSave()
+        {
+            var run = new GameRun();
+            string output = run.Play(After("click btn_options_mm", "wait 2", "click double_control_mm_opt", "wait 1", "show double_control_mm_opt"));
+            Assert.Contains("double_control_mm_opt: active=True position=(1.0, -2.0, 0.0) scale=(1.0, 1.0, 1.0) sprite=sp_TexOn", output);
+            Assert.Contains("<b_enable_double_game>true</b_enable_double_game>", Save(run));
+        }
+
+        [Fact]
+        public void TheShopButtonClosesTheMenuAndLoadsTheShop()
+        {
+            string output = new GameRun().Play(After("click btn_shop_mm", "wait 5"));
+            Assert.Contains("in ExitCurrentSceneAndLoadNext closing main_menu", output);
+            Assert.Contains("[scene] shop_bandit", output);
+        }
     }
 }
