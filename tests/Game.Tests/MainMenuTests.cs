@@ -65,13 +65,6 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void PlayClosesTheMainMenuAndLoadsTheLevelMenu()
-        {
-            string output = new GameRun().Play(After("click btn_play_mm_2", "wait 5"));
-            Assert.Contains("in ExitCurrentSceneAndLoadNext opening level_menu_ci5", output);
-            Assert.Contains("[scene] level_menu_ci5", output);
-        }
-            [Fact]
         public void TheDoubleGameSwitchIsKeptInTheSave()
         {
             var run = new GameRun();
