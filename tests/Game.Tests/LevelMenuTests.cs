@@ -18,5 +18,17 @@ namespace Game.Tests
             Assert.True(back > 0);
             Assert.True(output.IndexOf("[scene] scene01", back) > back);
         }
+
+        [Fact]
+        public void TheAchievementMenuLaysOutItsGridAndExitsToTheMainMenu()
+        {
+            string output = new GameRun().Play("wait 5", "type Anna", "wait 1", "click OK", "wait 3",
+                "click btn_achievement_mm", "wait 5", "show button_temp(Clone)", "click lvmenu_exit", "wait 5");
+            int menu = output.IndexOf("[scene] level_menu\n");
+            Assert.True(menu > 0);
+            Assert.Contains("button_temp(Clone): active=True position=(-4.7, 2.7, 185.0)", output);
+            Assert.True(output.IndexOf("[scene] main_menu", menu) > menu);
+            Assert.DoesNotContain("Exception", output);
+        }
     }
 }
