@@ -74,11 +74,13 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void TheShopButtonClosesTheMenuAndLoadsTheShop()
+        public void TheShopButtonLoadsTheShopAndItsExitReturns()
         {
-            string output = new GameRun().Play(After("click btn_shop_mm", "wait 5"));
-            Assert.Contains("in ExitCurrentSceneAndLoadNext closing main_menu", output);
-            Assert.Contains("[scene] shop_bandit", output);
+            string output = new GameRun().Play(After("click btn_shop_mm", "wait 5", "click btn_shop_exit", "wait 5"));
+            int shop = output.IndexOf("[scene] shop_bandit");
+            Assert.True(shop > 0);
+            Assert.True(output.IndexOf("[scene] main_menu", shop) > shop);
+            Assert.DoesNotContain("Exception", output);
         }
     }
 }
