@@ -99,8 +99,8 @@ namespace Host
                 return;
             }
             // The engine sends mouse messages only through an enabled collider.
-            var colliders = go.GetComponents<Component>().Where(c => c is Collider2D).Cast<Behaviour>().ToList();
-            if (colliders.Count > 0 && !colliders.Any(c => c.enabled)) { Engine.Output("nothing to click: " + name + " (its collider is off)"); return; }
+            Collider2D[] colliders = go.GetComponents<Collider2D>();
+            if (colliders.Length > 0 && !colliders.Any(c => c.enabled)) { Engine.Output("nothing to click: " + name + " (its collider is off)"); return; }
             Camera cam = Camera.allCameras.Where(c => (c.cullingMask & (1 << go.layer)) != 0).OrderByDescending(c => c.depth).FirstOrDefault() ?? Camera.main;
             if (cam != null) Input.mousePosition = cam.WorldToScreenPoint(go.transform.position);
             Send(go, "OnMouseEnter");

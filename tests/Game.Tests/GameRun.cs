@@ -1,6 +1,7 @@
 // Starts the game as the README does, in its own process with its own data folder, types the given
 // lines into it and gives back what it printed.
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 
@@ -9,6 +10,20 @@ namespace Game.Tests
     internal sealed class GameRun
     {
         public readonly string DataDir = Path.Combine(Path.GetTempPath(), "game-tests-" + Guid.NewGuid().ToString("N"));
+
+        /// <summary>The lines that create the first player, "Anna", at the first start.</summary>
+        public static readonly string[] NewPlayer = { "wait 5", "type Anna", "wait 1", "click OK", "wait 3" };
+
+        /// <summary>The first start's lines that create "Anna", then the given ones.</summary>
+        public static string[] AfterNewPlayer(params string[] lines)
+        {
+            var all = new List<string>(NewPlayer);
+            all.AddRange(lines);
+            return all.ToArray();
+        }
+
+        /// <summary>The save file that the game wrote to this run's data folder.</summary>
+        public string Save() { return File.ReadAllText(Path.Combine(DataDir, "gamesave.sav")); }
 
         public string Play(params string[] lines)
         {

@@ -1,28 +1,16 @@
-using System.IO;
 using Xunit;
 
 namespace Game.Tests
 {
     public class MainMenuTests
     {
-        static readonly string[] NewPlayer = { "wait 5", "type Anna", "wait 1", "click OK", "wait 3" };
-
-        static string[] After(params string[] lines)
-        {
-            var all = new System.Collections.Generic.List<string>(NewPlayer);
-            all.AddRange(lines);
-            return all.ToArray();
-        }
-
-        static string Save(GameRun run) { return File.ReadAllText(Path.Combine(run.DataDir, "gamesave.sav")); }
-
         [Fact]
         public void OptionsAreKeptAndReadBackOnTheNextStart()
         {
             var run = new GameRun();
-            run.Play(After("click btn_options_mm", "wait 2", "click slider_sound_part_07_mm_opt", "wait 1",
+            run.Play(GameRun.AfterNewPlayer("click btn_options_mm", "wait 2", "click slider_sound_part_07_mm_opt", "wait 1",
                 "click music_mute_mm_opt", "wait 1", "click fullscreen_control_mm_opt", "wait 1"));
-            string save = Save(run);
+            string save = run.Save();
             Assert.Contains("<soundVolume>0.8</soundVolume>", save);
             Assert.Contains("<musicMuting>true</musicMuting>", save);
             Assert.Contains("<fullScreen>false</fullScreen>", save);
@@ -40,18 +28,18 @@ namespace Game.Tests
         public void DifficultyIsStoredForThePlayerAndShownOnItsButton()
         {
             var run = new GameRun();
-            string output = run.Play(After("click btn_difficult_mm", "wait 2", "click btn_hard_mode_mm_diffclt", "wait 2",
+            string output = run.Play(GameRun.AfterNewPlayer("click btn_difficult_mm", "wait 2", "click btn_hard_mode_mm_diffclt", "wait 2",
                 "show btn_light_mode_mm_diffclt", "show btn_hard_mode_mm_diffclt"));
             Assert.Contains("btn_light_mode_mm_diffclt: active=True position=(1.0, 1.0, 0.0) scale=(1.0, 1.0, 1.0) sprite=sp_TexOff", output);
             Assert.Contains("btn_hard_mode_mm_diffclt: active=True position=(3.0, 1.0, 0.0) scale=(1.0, 1.0, 1.0) sprite=sp_TexOn", output);
-            Assert.Contains("<DifficultMode>3</DifficultMode>", Save(run));
+            Assert.Contains("<DifficultMode>3</DifficultMode>", run.Save());
             Assert.DoesNotContain("Exception", output);
         }
 
         [Fact]
         public void CreditsOpenAndCloseWhenAnotherSubmenuOpens()
         {
-            string output = new GameRun().Play(After("click btn_credits_mm", "wait 2", "show BgCreditsMenu",
+            string output = new GameRun().Play(GameRun.AfterNewPlayer("click btn_credits_mm", "wait 2", "show BgCreditsMenu",
                 "click btn_options_mm", "wait 2", "show BgCreditsMenu"));
             int open = output.IndexOf("BgCreditsMenu: active=True");
             Assert.True(open >= 0);
@@ -61,22 +49,22 @@ namespace Game.Tests
         [Fact]
         public void ExitQuitsThroughApplicationQuit()
         {
-            Assert.Contains("Application.Quit", new GameRun().Play(After("click btn_exit_mm", "wait 3")));
+            Assert.Contains("Application.Quit", new GameRun().Play(GameRun.AfterNewPlayer("click btn_exit_mm", "wait 3")));
         }
 
         [Fact]
         public void TheDoubleGameSwitchIsKeptInTheSave()
         {
             var run = new GameRun();
-            string output = run.Play(After("click btn_options_mm", "wait 2", "click double_control_mm_opt", "wait 1", "show double_control_mm_opt"));
+            string output = run.Play(GameRun.AfterNewPlayer("click btn_options_mm", "wait 2", "click double_control_mm_opt", "wait 1", "show double_control_mm_opt"));
             Assert.Contains("double_control_mm_opt: active=True position=(1.0, -2.0, 0.0) scale=(1.0, 1.0, 1.0) sprite=sp_TexOn", output);
-            Assert.Contains("<b_enable_double_game>true</b_enable_double_game>", Save(run));
+            Assert.Contains("<b_enable_double_game>true</b_enable_double_game>", run.Save());
         }
 
         [Fact]
         public void TheShopButtonLoadsTheShopAndItsExitReturns()
         {
-            string output = new GameRun().Play(After("click btn_shop_mm", "wait 5", "click btn_shop_exit", "wait 5"));
+            string output = new GameRun().Play(GameRun.AfterNewPlayer("click btn_shop_mm", "wait 5", "click btn_shop_exit", "wait 5"));
             int shop = output.IndexOf("[scene] shop_bandit");
             Assert.True(shop > 0);
             Assert.True(output.IndexOf("[scene] main_menu", shop) > shop);

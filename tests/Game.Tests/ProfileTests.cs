@@ -1,18 +1,15 @@
-using System.IO;
 using Xunit;
 
 namespace Game.Tests
 {
     public class ProfileTests
     {
-        static string Save(GameRun run) { return File.ReadAllText(Path.Combine(run.DataDir, "gamesave.sav")); }
-
         [Fact]
         public void PlayersAreCreatedSelectedAndDeletedThroughTheConfirmDialog()
         {
             var run = new GameRun();
-            run.Play("wait 5", "type Anna", "wait 1", "click OK", "wait 3");
-            Assert.Contains("<PlayerName>Anna", Save(run));
+            run.Play(GameRun.NewPlayer);
+            Assert.Contains("<PlayerName>Anna", run.Save());
 
             string output = run.Play("wait 5", "show HelloText", "click btn_profile_mm", "wait 3", "click btn_new_mm_profile", "wait 2", "type Bob", "wait 1",
                 "click OK", "wait 3", "show HelloText", "click player_profile_1", "wait 1", "show HelloText",
@@ -24,8 +21,8 @@ namespace Game.Tests
             Assert.Contains("player_profile_name_1: active=True position=(2.0, 1.0, 0.0) scale=(1.0, 1.0, 1.0) text=\"Anna\"", output);
             Assert.Contains("player_profile_name_1: active=True position=(2.0, 1.0, 0.0) scale=(1.0, 1.0, 1.0) text=\"\"", output);
             Assert.DoesNotContain("Exception", output);
-            Assert.DoesNotContain("<PlayerName>Anna", Save(run));
-            Assert.Contains("<PlayerName>Bob", Save(run));
+            Assert.DoesNotContain("<PlayerName>Anna", run.Save());
+            Assert.Contains("<PlayerName>Bob", run.Save());
         }
 
         [Fact]
@@ -33,7 +30,7 @@ namespace Game.Tests
         {
             var run = new GameRun();
             run.Play("wait 5", "click OK", "wait 3");
-            Assert.DoesNotContain("<PlayerName>", Save(run));
+            Assert.DoesNotContain("<PlayerName>", run.Save());
         }
     }
 }
