@@ -91,6 +91,7 @@ public enum EnHogTextPos
 };
 
 /// <summary>
-/// Minigame mode kept in StructThrowScenes.game_mode; totem2 is mode 2.
+/// Minigame mode kept in StructThrowScenes.game_mode. The level menu starts its level in mode 0, the
+/// one whose field sc01_control_class allocates and sc01_init_class builds from is_level_menu.
 /// </summary>
-public enum En_GameMode { totem2 = 2 };
+public enum En_GameMode { totem2 = 0 };

@@ -1,12 +1,14 @@
 /*
  * Moves a light from pos_begin to pos_end at 6 units per second, turned to face the way it
- * travels, and destroys it on arrival. new_place is the cell it flies to.
+ * travels. On arrival it has the minigame controller explode the tile at new_place, the cell it
+ * flies to, and destroys itself.
  */
 using UnityEngine;
 
 public class sc01_svet_class : MonoBehaviour
 {
     public int new_place;
+    public GameObject ObjCtrlMinigame;
     public Vector3 pos_begin;
     public Vector3 pos_end;
     public int f_move;
@@ -34,6 +36,8 @@ public class sc01_svet_class : MonoBehaviour
             } else {
                 gameObject.transform.localPosition = pos_end;
                 f_move = 0;
+                sc01_control_class Pcntr = ObjCtrlMinigame.GetComponent<sc01_control_class>();
+                Pcntr.sc01_generate_crash_ball(Pcntr.Buf_Index[new_place], new_place);
                 Destroy(gameObject);
             }
         }

@@ -83,6 +83,7 @@ namespace Host
                     Frame();
                     break;
                 case "show": Engine.Output(Show(arg)); break;
+                case "seed": UnityEngine.Random.InitState(int.Parse(arg)); break;
                 default: Engine.Output("unknown command: " + line); break;
             }
             return true;
@@ -90,7 +91,12 @@ namespace Host
 
         public static void Click(string name)
         {
-            GameObject go = Engine.Find(name);
+            // "click X Y" clicks whatever collider lies under that point of the world, as the mouse would.
+            string[] xy = name.Split(' ');
+            float x = 0, y = 0;
+            bool atPoint = xy.Length == 2 && float.TryParse(xy[0], System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out x)
+                && float.TryParse(xy[1], System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out y);
+            GameObject go = atPoint ? Physics2D.OverlapPointAll(new Vector2(x, y)).OrderBy(c => c.transform.position.z).Select(c => c.gameObject).FirstOrDefault() : Engine.Find(name);
             if (go == null)
             {
                 GUI.pressed = name;
@@ -102,7 +108,7 @@ namespace Host
             Collider2D[] colliders = go.GetComponents<Collider2D>();
             if (colliders.Length > 0 && !colliders.Any(c => c.enabled)) { Engine.Output("nothing to click: " + name + " (its collider is off)"); return; }
             Camera cam = Camera.allCameras.Where(c => (c.cullingMask & (1 << go.layer)) != 0).OrderByDescending(c => c.depth).FirstOrDefault() ?? Camera.main;
-            if (cam != null) Input.mousePosition = cam.WorldToScreenPoint(go.transform.position);
+            if (cam != null) Input.mousePosition = cam.WorldToScreenPoint(atPoint ? new Vector3(x, y, go.transform.position.z) : go.transform.position);
             Send(go, "OnMouseEnter");
             Input.Press(0);
             Send(go, "OnMouseDown");

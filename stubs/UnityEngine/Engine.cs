@@ -17,7 +17,7 @@ namespace UnityEngine
         static readonly List<Coroutine> routines = new List<Coroutine>();
         static readonly List<Timer> timers = new List<Timer>();
         static readonly List<KeyValuePair<float, Object>> pendingDestroy = new List<KeyValuePair<float, Object>>();
-        static readonly Dictionary<string, MethodInfo> methodCache = new Dictionary<string, MethodInfo>();
+        static readonly Dictionary<(Type, string, bool), MethodInfo> methodCache = new Dictionary<(Type, string, bool), MethodInfo>();
         /// <summary>Set while a scene is being built, so that components wait for their Awake.</summary>
         internal static bool loading;
         /// <summary>Printed lines go here; the runner points it at the console.</summary>
@@ -59,7 +59,7 @@ namespace UnityEngine
 
         internal static MethodInfo FindMethod(Type t, string name, bool withArg)
         {
-            string key = t.FullName + ":" + name + ":" + withArg;
+            var key = (t, name, withArg);
             if (methodCache.TryGetValue(key, out MethodInfo cached)) return cached;
             MethodInfo found = null;
             for (Type c = t; c != null && found == null; c = c.BaseType)

@@ -259,12 +259,17 @@ namespace UnityEngine
                 rb.position += v * dt;
             }
             var now = new HashSet<(Collider2D, Collider2D)>();
+            Rigidbody2D[] bodies = cols.Select(c => c.attachedRigidbody).ToArray();
+            Vector2[] centers = cols.Select(c => c.Center).ToArray(), halves = cols.Select(c => c.HalfSize).ToArray();
             for (int i = 0; i < cols.Count; i++)
                 for (int j = i + 1; j < cols.Count; j++)
                 {
                     Collider2D a = cols[i], b = cols[j];
-                    Rigidbody2D ra = a.attachedRigidbody, rb = b.attachedRigidbody;
+                    Rigidbody2D ra = bodies[i], rb = bodies[j];
                     if (ra == null && rb == null) continue;
+                    // Solid shapes touch only when one body is dynamic; boxes that don't overlap can't touch.
+                    if (!a.isTrigger && !b.isTrigger && ra?.bodyType != RigidbodyType2D.Dynamic && rb?.bodyType != RigidbodyType2D.Dynamic) continue;
+                    if (Math.Abs(centers[i].x - centers[j].x) > halves[i].x + halves[j].x || Math.Abs(centers[i].y - centers[j].y) > halves[i].y + halves[j].y) continue;
                     if (ra != null && ra == rb) continue;
                     if (ignored.Contains((a, b)) || ignoredLayers.Contains((a.gameObject.layer, b.gameObject.layer))) continue;
                     if (!Contact(a, b, out Vector2 n, out float depth)) continue;
