@@ -25,6 +25,9 @@ namespace Game.Tests
         /// <summary>The save file that the game wrote to this run's data folder.</summary>
         public string Save() { return File.ReadAllText(Path.Combine(DataDir, "gamesave.sav")); }
 
+        /// <summary>Changes the save file between two starts.</summary>
+        public void EditSave(Func<string, string> change) { File.WriteAllText(Path.Combine(DataDir, "gamesave.sav"), change(Save())); }
+
         public string Play(params string[] lines)
         {
             var psi = new ProcessStartInfo("dotnet", "\"" + Path.Combine(AppContext.BaseDirectory, "Game.dll") + "\"")

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using System.IO;
 using Xunit;
 
 namespace Game.Tests
@@ -11,8 +10,7 @@ namespace Game.Tests
         {
             var run = new GameRun();
             run.Play(GameRun.NewPlayer);
-            string file = Path.Combine(run.DataDir, "gamesave.sav");
-            File.WriteAllText(file, run.Save().Replace("<totalMoney>0</totalMoney>", "<totalMoney>" + money + "</totalMoney>"));
+            run.EditSave(save => save.Replace("<totalMoney>0</totalMoney>", "<totalMoney>" + money + "</totalMoney>"));
             return run;
         }
 
