@@ -6,34 +6,38 @@ namespace Game.Tests
 {
     public class MinigameTests
     {
-        /// <summary>A first start that creates "Anna" and leaves her first two-colour level on the field, so it is saved.</summary>
-        static GameRun PlayerInLevelOne(out string output, params string[] more)
+        /// <summary>A first start that creates "Anna" and leaves her first level of the given number of colours on the field, so it is saved.</summary>
+        internal static GameRun PlayerInLevelOne(int colours, out string output, params string[] more)
         {
             var run = new GameRun();
-            output = run.Play(GameRun.AfterNewPlayer(new[] { "click btn_play_mm_2", "wait 5", "click btn_LevMenu_ci5_00_00", "wait 8" }.Concat(more).ToArray()));
+            output = run.Play(GameRun.AfterNewPlayer(new[] { "click btn_play_mm_" + colours, "wait 5", "click btn_LevMenu_ci5_00_00", "wait 8" }.Concat(more).ToArray()));
             return run;
         }
 
-        /// <summary>The saved field of the two-colour game: one tile of the given colour in row 1, column 1, and every side piece of the other given colour.</summary>
-        static string OneTileField(string save, int tile, int sides)
+        /// <summary>The saved field of that number of colours: one tile of the given colour in row 1, column 1, and every side piece of the other given colour.</summary>
+        internal static string OneTileField(string save, int colours, int tile, int sides)
         {
             int[] cells = Enumerable.Range(0, 480).Select(i => i < 273 || i == 312 || i == 352 || i == 416 ? 0 : sides).ToArray();
             cells[22] = tile;
-            return Regex.Replace(save, "<IndexStates_2>.*?</IndexStates_2>", "<IndexStates_2>" + string.Concat(cells.Select(c => "<int>" + c + "</int>")) + "</IndexStates_2>", RegexOptions.Singleline);
+            string tag = "IndexStates_" + colours + ">";
+            return Regex.Replace(save, "<" + tag + ".*?</" + tag, "<" + tag + string.Concat(cells.Select(c => "<int>" + c + "</int>")) + "</" + tag, RegexOptions.Singleline);
         }
 
         /// <summary>Continues the saved game and shoots the left side piece of row 1 into the field.</summary>
-        static readonly string[] ContinueAndShoot = { "wait 5", "click btn_play_mm_2", "wait 5", "click btn_ok_continue", "wait 8", "click -4.46 2.0", "wait 6",
-            "show value_total_money", "show digit_level_begin" };
+        internal static string[] ContinueAndShoot(int colours)
+        {
+            return new[] { "wait 5", "click btn_play_mm_" + colours, "wait 5", "click btn_ok_continue", "wait 8", "click -4.46 2.0", "wait 6",
+                "show value_total_money", "show digit_level_begin" };
+        }
 
         [Fact]
         public void ClearingTheFieldWinsTheLevelItsWinGoesToTheTotalAndTheNextLevelStarts()
         {
-            GameRun run = PlayerInLevelOne(out string first, "show digit_to_next");
+            GameRun run = PlayerInLevelOne(2, out string first, "show digit_to_next");
             // Level 1 lays out 92 tiles, of which 70% are to clear with two colours.
             Assert.Contains("digit_to_next: active=True position=(0.0, 0.0, 0.0) scale=(1.0, 1.0, 1.0) text=\"64\"", first);
-            run.EditSave(save => OneTileField(save, 1, 1));
-            string output = run.Play(ContinueAndShoot);
+            run.EditSave(save => OneTileField(save, 2, 1, 1));
+            string output = run.Play(ContinueAndShoot(2));
             Assert.Contains("value_total_money: active=True position=(-3.5, 3.5, 0.0) scale=(1.0, 1.0, 1.0) text=\"3\"", output);
             Assert.Contains("digit_level_begin: active=True position=(0.0, 0.0, 0.0) scale=(1.0, 1.0, 1.0) text=\"2\"", output);
             string saved = run.Save();
@@ -45,12 +49,25 @@ namespace Game.Tests
         [Fact]
         public void ABallOfAnotherColourStaysAndWinsNothing()
         {
-            GameRun run = PlayerInLevelOne(out _);
-            run.EditSave(save => OneTileField(save, 1, 2));
-            string output = run.Play(ContinueAndShoot);
+            GameRun run = PlayerInLevelOne(2, out _);
+            run.EditSave(save => OneTileField(save, 2, 1, 2));
+            string output = run.Play(ContinueAndShoot(2));
             Assert.Contains("value_total_money: active=True position=(-3.5, 3.5, 0.0) scale=(1.0, 1.0, 1.0) text=\"0\"", output);
             Assert.Contains("digit_level_begin: active=True position=(0.0, 0.0, 0.0) scale=(1.0, 1.0, 1.0) text=\"1\"", output);
             Assert.Contains("<level_2>1</level_2>", run.Save());
+        }
+
+        [Fact]
+        public void WithFiveColoursTheLevelsRunOnTheirOwnAndAPairPaysFourTimesAsMuch()
+        {
+            GameRun run = PlayerInLevelOne(5, out _);
+            run.EditSave(save => OneTileField(save, 5, 1, 1));
+            string output = run.Play(ContinueAndShoot(5));
+            Assert.Contains("value_total_money: active=True position=(-3.5, 3.5, 0.0) scale=(1.0, 1.0, 1.0) text=\"12\"", output);
+            Assert.Contains("digit_level_begin: active=True position=(0.0, 0.0, 0.0) scale=(1.0, 1.0, 1.0) text=\"2\"", output);
+            string saved = run.Save();
+            Assert.Contains("<level_5>2</level_5>", saved);
+            Assert.Contains("<level_2>1</level_2>", saved);
         }
     }
 }
