@@ -14,16 +14,16 @@ namespace Game.Tests
             return run;
         }
 
-        /// <summary>The saved field of that number of colours: one tile of the given colour in row 1, column 1, and every side piece of the other given colour.</summary>
-        internal static string OneTileField(string save, int colours, int tile, int sides)
+        /// <summary>The saved field of that number of colours: every side piece of the given colour, and the given tiles as pairs of cell and colour.</summary>
+        internal static string SavedField(string save, int colours, int sides, params int[] tiles)
         {
             int[] cells = Enumerable.Range(0, 480).Select(i => i < 273 || i == 312 || i == 352 || i == 416 ? 0 : sides).ToArray();
-            cells[22] = tile;
+            for (int i = 0; i < tiles.Length; i += 2) cells[tiles[i]] = tiles[i + 1];
             string tag = "IndexStates_" + colours + ">";
             return Regex.Replace(save, "<" + tag + ".*?</" + tag, "<" + tag + string.Concat(cells.Select(c => "<int>" + c + "</int>")) + "</" + tag, RegexOptions.Singleline);
         }
 
-        /// <summary>Continues the saved game and shoots the left side piece of row 1 into the field.</summary>
+        /// <summary>Continues the saved game and shoots the left side piece of row 1 into the field, beside cell 22.</summary>
         internal static string[] ContinueAndShoot(int colours)
         {
             return new[] { "wait 5", "click btn_play_mm_" + colours, "wait 5", "click btn_ok_continue", "wait 8", "click -4.46 2.0", "wait 6",
@@ -36,7 +36,7 @@ namespace Game.Tests
             GameRun run = PlayerInLevelOne(2, out string first, "show digit_to_next");
             // Level 1 lays out 92 tiles, of which 70% are to clear with two colours.
             Assert.Contains("digit_to_next: active=True position=(0.0, 0.0, 0.0) scale=(1.0, 1.0, 1.0) text=\"64\"", first);
-            run.EditSave(save => OneTileField(save, 2, 1, 1));
+            run.EditSave(save => SavedField(save, 2, 1, 22, 1));
             string output = run.Play(ContinueAndShoot(2));
             Assert.Contains("value_total_money: active=True position=(-3.5, 3.5, 0.0) scale=(1.0, 1.0, 1.0) text=\"3\"", output);
             Assert.Contains("digit_level_begin: active=True position=(0.0, 0.0, 0.0) scale=(1.0, 1.0, 1.0) text=\"2\"", output);
@@ -50,7 +50,7 @@ namespace Game.Tests
         public void ABallOfAnotherColourStaysAndWinsNothing()
         {
             GameRun run = PlayerInLevelOne(2, out _);
-            run.EditSave(save => OneTileField(save, 2, 1, 2));
+            run.EditSave(save => SavedField(save, 2, 2, 22, 1));
             string output = run.Play(ContinueAndShoot(2));
             Assert.Contains("value_total_money: active=True position=(-3.5, 3.5, 0.0) scale=(1.0, 1.0, 1.0) text=\"0\"", output);
             Assert.Contains("digit_level_begin: active=True position=(0.0, 0.0, 0.0) scale=(1.0, 1.0, 1.0) text=\"1\"", output);
@@ -61,13 +61,26 @@ namespace Game.Tests
         public void WithFiveColoursTheLevelsRunOnTheirOwnAndAPairPaysFourTimesAsMuch()
         {
             GameRun run = PlayerInLevelOne(5, out _);
-            run.EditSave(save => OneTileField(save, 5, 1, 1));
+            run.EditSave(save => SavedField(save, 5, 1, 22, 1));
             string output = run.Play(ContinueAndShoot(5));
             Assert.Contains("value_total_money: active=True position=(-3.5, 3.5, 0.0) scale=(1.0, 1.0, 1.0) text=\"12\"", output);
             Assert.Contains("digit_level_begin: active=True position=(0.0, 0.0, 0.0) scale=(1.0, 1.0, 1.0) text=\"2\"", output);
             string saved = run.Save();
             Assert.Contains("<level_5>2</level_5>", saved);
             Assert.Contains("<level_2>1</level_2>", saved);
+        }
+    
+        [Fact]
+        public void TheNextArrowOpensOnceSeventyPercentOfTheTilesAreGoneAndSkipsToTheNextLevel()
+        {
+            GameRun run = PlayerInLevelOne(2, out _);
+            run.EditSave(save => SavedField(save, 2, 1, 22, 1, 100, 2));
+            string output = run.Play(ContinueAndShoot(2).Concat(new[] { "show trigger_next", "click trigger_next", "wait 6", "show value_total_money", "show digit_level_begin" }).ToArray());
+            Assert.Contains("digit_level_begin: active=True position=(0.0, 0.0, 0.0) scale=(1.0, 1.0, 1.0) text=\"1\"", output);
+            Assert.Contains("trigger_next: active=True", output);
+            Assert.Contains("value_total_money: active=True position=(-3.5, 3.5, 0.0) scale=(1.0, 1.0, 1.0) text=\"3\"", output);
+            Assert.Contains("digit_level_begin: active=True position=(0.0, 0.0, 0.0) scale=(1.0, 1.0, 1.0) text=\"2\"", output);
+            Assert.Contains("<level_2>2</level_2>", run.Save());
         }
     }
 }
