@@ -82,5 +82,13 @@ namespace Game.Tests
             Assert.Contains("digit_level_begin: active=True position=(0.0, 0.0, 0.0) scale=(1.0, 1.0, 1.0) text=\"2\"", output);
             Assert.Contains("<level_2>2</level_2>", run.Save());
         }
+    
+        [Fact]
+        public void HelpLaysOutTheRulesAndItsButtonClosesIt()
+        {
+            PlayerInLevelOne(2, out string output, "click trigger_help", "wait 1", "show help_stroka_9(Clone)", "click trigger_close_help", "wait 1", "show help_fon");
+            Assert.Contains("help_stroka_9(Clone): active=True position=(0.7, -4.4, 89.0) scale=(1.0, 1.0, 1.0) text=\"Empty the field to win the level and its money.\"", output);
+            Assert.Contains("help_fon: active=False", output);
+        }
     }
 }
