@@ -97,6 +97,13 @@ namespace Host
             bool atPoint = xy.Length == 2 && float.TryParse(xy[0], System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out x)
                 && float.TryParse(xy[1], System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out y);
             GameObject go = atPoint ? Physics2D.OverlapPointAll(new Vector2(x, y)).OrderBy(c => c.transform.position.z).Select(c => c.gameObject).FirstOrDefault() : Engine.Find(name);
+            if (go == null && atPoint)
+            {
+                // Nothing there to receive it: the press still reaches whatever reads the mouse.
+                if (Camera.main != null) Input.mousePosition = Camera.main.WorldToScreenPoint(new Vector3(x, y, 0));
+                Input.Press(0); Frame(); Input.Release(0); Frame();
+                return;
+            }
             if (go == null)
             {
                 GUI.pressed = name;

@@ -90,5 +90,15 @@ namespace Game.Tests
             Assert.Contains("help_stroka_9(Clone): active=True position=(0.7, -4.4, 89.0) scale=(1.0, 1.0, 1.0) text=\"Empty the field to win the level and its money.\"", output);
             Assert.Contains("help_fon: active=False", output);
         }
+    
+        [Fact]
+        public void TheOptionsOverTheMinigameKeepAChangeCloseByAClickBesideThemAndLeadToTheMainMenu()
+        {
+            GameRun run = PlayerInLevelOne(2, out string output, "click trigger_menu", "wait 2", "click sound_mute_mm_opt", "wait 1",
+                "click -6.5 -3.5", "wait 2", "show Btn_opt_mm", "click trigger_menu", "wait 2", "click Btn_opt_mm", "wait 5");
+            Assert.Contains("Btn_opt_mm: active=False", output);
+            Assert.True(output.IndexOf("[scene] main_menu", output.IndexOf("in mOnMouseDown Btn_opt_mm")) > 0);
+            Assert.Contains("<soundMuting>true</soundMuting>", run.Save());
+        }
     }
 }
