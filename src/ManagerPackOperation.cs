@@ -190,7 +190,7 @@ public static class ManagerPackOperation
     /// callback name. end_alpha alone sets where the fade stops.
     /// </summary>
     public static void QueueAppearDisappearSprite(GameObject gObjToAlpha, float time_dis_app,  float end_alpha = 0.0f, bool appearORdisappear = false,
-    bool take_cur_alpha = true, bool will_disable = false, bool will_unvisible = false)
+    bool take_cur_alpha = false, bool will_disable = false, bool will_unvisible = false)
     {
         if(gObjToAlpha != null)
         {
