@@ -23,12 +23,25 @@ namespace Game.Tests
             return Regex.Replace(save, "<" + tag + ".*?</" + tag, "<" + tag + string.Concat(cells.Select(c => "<int>" + c + "</int>")) + "</" + tag, RegexOptions.Singleline);
         }
 
-        /// <summary>Continues the saved game and shoots the left side piece of row 1 into the field, beside cell 22.</summary>
-        internal static string[] ContinueAndShoot(int colours)
+        /// <summary>Continues the saved game and shoots the left side piece of row 1 into the field, beside cell 22, then the given lines.</summary>
+        internal static string[] ContinueAndShoot(int colours, params string[] more)
         {
             return new[] { "wait 5", "click btn_play_mm_" + colours, "wait 5", "click btn_ok_continue", "wait 8", "click -4.46 2.0", "wait 6",
-                "show value_total_money", "show digit_level_begin" };
+                "show value_total_money", "show digit_level_begin" }.Concat(more).ToArray();
         }
+
+        /// <summary>A player whose first level of that many colours is saved as the given field, who continues it and shoots once.</summary>
+        static GameRun ShootIntoField(int colours, int sides, int[] tiles, out string output, params string[] more)
+        {
+            GameRun run = PlayerInLevelOne(colours, out _);
+            run.EditSave(save => SavedField(save, colours, sides, tiles));
+            output = run.Play(ContinueAndShoot(colours, more));
+            return run;
+        }
+
+        static string Total(int money) { return "value_total_money: active=True position=(-3.5, 3.5, 0.0) scale=(1.0, 1.0, 1.0) text=\"" + money + "\""; }
+
+        static string Level(int level) { return "digit_level_begin: active=True position=(0.0, 0.0, 0.0) scale=(1.0, 1.0, 1.0) text=\"" + level + "\""; }
 
         [Fact]
         public void ClearingTheFieldWinsTheLevelItsWinGoesToTheTotalAndTheNextLevelStarts()
@@ -38,8 +51,8 @@ namespace Game.Tests
             Assert.Contains("digit_to_next: active=True position=(0.0, 0.0, 0.0) scale=(1.0, 1.0, 1.0) text=\"64\"", first);
             run.EditSave(save => SavedField(save, 2, 1, 22, 1));
             string output = run.Play(ContinueAndShoot(2));
-            Assert.Contains("value_total_money: active=True position=(-3.5, 3.5, 0.0) scale=(1.0, 1.0, 1.0) text=\"3\"", output);
-            Assert.Contains("digit_level_begin: active=True position=(0.0, 0.0, 0.0) scale=(1.0, 1.0, 1.0) text=\"2\"", output);
+            Assert.Contains(Total(3), output);
+            Assert.Contains(Level(2), output);
             string saved = run.Save();
             Assert.Contains("<totalMoney>3</totalMoney>", saved);
             Assert.Contains("<level_2>2</level_2>", saved);
@@ -49,40 +62,35 @@ namespace Game.Tests
         [Fact]
         public void ABallOfAnotherColourStaysAndWinsNothing()
         {
-            GameRun run = PlayerInLevelOne(2, out _);
-            run.EditSave(save => SavedField(save, 2, 2, 22, 1));
-            string output = run.Play(ContinueAndShoot(2));
-            Assert.Contains("value_total_money: active=True position=(-3.5, 3.5, 0.0) scale=(1.0, 1.0, 1.0) text=\"0\"", output);
-            Assert.Contains("digit_level_begin: active=True position=(0.0, 0.0, 0.0) scale=(1.0, 1.0, 1.0) text=\"1\"", output);
+            GameRun run = ShootIntoField(2, 2, new[] { 22, 1 }, out string output);
+            Assert.Contains(Total(0), output);
+            Assert.Contains(Level(1), output);
             Assert.Contains("<level_2>1</level_2>", run.Save());
         }
 
         [Fact]
         public void WithFiveColoursTheLevelsRunOnTheirOwnAndAPairPaysFourTimesAsMuch()
         {
-            GameRun run = PlayerInLevelOne(5, out _);
-            run.EditSave(save => SavedField(save, 5, 1, 22, 1));
-            string output = run.Play(ContinueAndShoot(5));
-            Assert.Contains("value_total_money: active=True position=(-3.5, 3.5, 0.0) scale=(1.0, 1.0, 1.0) text=\"12\"", output);
-            Assert.Contains("digit_level_begin: active=True position=(0.0, 0.0, 0.0) scale=(1.0, 1.0, 1.0) text=\"2\"", output);
+            GameRun run = ShootIntoField(5, 1, new[] { 22, 1 }, out string output);
+            Assert.Contains(Total(12), output);
+            Assert.Contains(Level(2), output);
             string saved = run.Save();
             Assert.Contains("<level_5>2</level_5>", saved);
             Assert.Contains("<level_2>1</level_2>", saved);
         }
-    
+
         [Fact]
         public void TheNextArrowOpensOnceSeventyPercentOfTheTilesAreGoneAndSkipsToTheNextLevel()
         {
-            GameRun run = PlayerInLevelOne(2, out _);
-            run.EditSave(save => SavedField(save, 2, 1, 22, 1, 100, 2));
-            string output = run.Play(ContinueAndShoot(2).Concat(new[] { "show trigger_next", "click trigger_next", "wait 6", "show value_total_money", "show digit_level_begin" }).ToArray());
-            Assert.Contains("digit_level_begin: active=True position=(0.0, 0.0, 0.0) scale=(1.0, 1.0, 1.0) text=\"1\"", output);
+            GameRun run = ShootIntoField(2, 1, new[] { 22, 1, 100, 2 }, out string output,
+                "show trigger_next", "click trigger_next", "wait 6", "show value_total_money", "show digit_level_begin");
+            Assert.Contains(Level(1), output);
             Assert.Contains("trigger_next: active=True", output);
-            Assert.Contains("value_total_money: active=True position=(-3.5, 3.5, 0.0) scale=(1.0, 1.0, 1.0) text=\"3\"", output);
-            Assert.Contains("digit_level_begin: active=True position=(0.0, 0.0, 0.0) scale=(1.0, 1.0, 1.0) text=\"2\"", output);
+            Assert.Contains(Total(3), output);
+            Assert.Contains(Level(2), output);
             Assert.Contains("<level_2>2</level_2>", run.Save());
         }
-    
+
         [Fact]
         public void HelpLaysOutTheRulesAndItsButtonClosesIt()
         {
@@ -90,7 +98,7 @@ namespace Game.Tests
             Assert.Contains("help_stroka_9(Clone): active=True position=(0.7, -4.4, 89.0) scale=(1.0, 1.0, 1.0) text=\"Empty the field to win the level and its money.\"", output);
             Assert.Contains("help_fon: active=False", output);
         }
-    
+
         [Fact]
         public void TheOptionsOverTheMinigameKeepAChangeCloseByAClickBesideThemAndLeadToTheMainMenu()
         {
