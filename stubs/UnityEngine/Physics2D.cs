@@ -276,7 +276,7 @@ namespace UnityEngine
                     now.Add((a, b));
                     bool trigger = a.isTrigger || b.isTrigger;
                     bool entered = !touching.Contains((a, b));
-                    if (!trigger && entered) Resolve(a, ra, b, rb, n, depth);
+                    if (!trigger) Resolve(a, ra, b, rb, n, depth);
                     if (trigger) Notify(a, b, entered ? "OnTriggerEnter2D" : "OnTriggerStay2D", null);
                     else Notify(a, b, entered ? "OnCollisionEnter2D" : "OnCollisionStay2D", n);
                 }

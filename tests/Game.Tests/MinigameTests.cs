@@ -39,9 +39,9 @@ namespace Game.Tests
             return run;
         }
 
-        static string Total(int money) { return "value_total_money: active=True position=(-3.5, 3.5, 0.0) scale=(1.0, 1.0, 1.0) text=\"" + money + "\""; }
+        internal static string Total(int money) { return "value_total_money: active=True position=(-3.5, 3.5, 0.0) scale=(1.0, 1.0, 1.0) text=\"" + money + "\""; }
 
-        static string Level(int level) { return "digit_level_begin: active=True position=(0.0, 0.0, 0.0) scale=(1.0, 1.0, 1.0) text=\"" + level + "\""; }
+        internal static string Level(int level) { return "digit_level_begin: active=True position=(0.0, 0.0, 0.0) scale=(1.0, 1.0, 1.0) text=\"" + level + "\""; }
 
         [Fact]
         public void ClearingTheFieldWinsTheLevelItsWinGoesToTheTotalAndTheNextLevelStarts()
