@@ -108,5 +108,19 @@ namespace Game.Tests
             Assert.True(output.IndexOf("[scene] main_menu", output.IndexOf("in mOnMouseDown Btn_opt_mm")) > 0);
             Assert.Contains("<soundMuting>true</soundMuting>", run.Save());
         }
+    
+        [Fact]
+        public void WinningTheLastLevelEndsTheModeWithItsEffectAndStartsItOverFromTheMainMenu()
+        {
+            GameRun run = PlayerInLevelOne(2, out _);
+            run.EditSave(save => SavedField(save, 2, 1, 22, 1).Replace("<is_level_menu>1</is_level_menu>", "<is_level_menu>40</is_level_menu>")
+                .Replace("<level_2>1</level_2>", "<level_2>40</level_2>"));
+            string output = run.Play("wait 5", "click btn_play_mm_2", "wait 5", "click btn_ok_continue", "wait 8", "show digit_level_begin",
+                "click -4.46 2.0", "wait 3", "show bg_end_of_game", "wait 6");
+            Assert.Contains(Level(40), output);
+            Assert.Contains("bg_end_of_game: active=True", output);
+            Assert.True(output.IndexOf("[scene] main_menu", output.IndexOf("bg_end_of_game")) > 0);
+            Assert.Contains("<level_2>1</level_2>", run.Save());
+        }
     }
 }
