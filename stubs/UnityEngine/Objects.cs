@@ -46,7 +46,8 @@ namespace UnityEngine
         public static void DontDestroyOnLoad(Object o)
         {
             GameObject go = o as GameObject ?? (o as Component)?.gameObject;
-            if (go != null) go.transform.root.gameObject.keepOnLoad = true;
+            // As in the engine, only a root object is kept; for a child the call does nothing.
+            if (go != null && go.transform.parent == null) go.keepOnLoad = true;
         }
 
         public static T Instantiate<T>(T original) where T : Object { return (T)Engine.Clone(original, null, null, null); }
