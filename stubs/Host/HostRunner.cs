@@ -6,7 +6,7 @@
 //                of that label
 //   key NAME     presses and releases a key          type TEXT   types text into the focused field
 //   wait SECONDS runs frames                         show NAME   prints what the screen shows of it
-//   quit
+//   load NAME    opens scene NAME the game's own way  quit
 using System;
 using System.IO;
 using System.Linq;
@@ -84,6 +84,7 @@ namespace Host
                     break;
                 case "show": Engine.Output(Show(arg)); break;
                 case "seed": UnityEngine.Random.InitState(int.Parse(arg)); break;
+                case "load": ManagerGlobaLFunc.Instance.ExitCurrentSceneAndLoadNext(arg, false, true); Frame(); break;
                 default: Engine.Output("unknown command: " + line); break;
             }
             return true;
