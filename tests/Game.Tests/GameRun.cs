@@ -1,5 +1,5 @@
-// Starts the game as the README does, in its own process with its own data folder, types the given
-// lines into it and gives back what it printed.
+// Starts the game as the README does, under mono, in its own process with its own data folder, types
+// the given lines into it and gives back what it printed.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -30,7 +30,7 @@ namespace Game.Tests
 
         public string Play(params string[] lines)
         {
-            var psi = new ProcessStartInfo("dotnet", "\"" + Path.Combine(AppContext.BaseDirectory, "Game.dll") + "\"")
+            var psi = new ProcessStartInfo("mono", "\"" + Path.Combine(AppContext.BaseDirectory, "Game.exe") + "\"")
             {
                 RedirectStandardInput = true, RedirectStandardOutput = true, RedirectStandardError = true,
                 UseShellExecute = false, WorkingDirectory = AppContext.BaseDirectory,

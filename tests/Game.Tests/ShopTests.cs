@@ -56,6 +56,19 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void ADogBoughtInOneRunShowsBoughtAtTheNextStartAndRefusesASecondSale()
+        {
+            GameRun run = PlayerWithMoney(300);
+            run.Play(Then(OpenDog1, "click btn_shop_ask_buy_yes", "wait 10"));
+            string output = run.Play(Then(OpenDog1, "show shop_dog_control/bg_page1/dog_1/grid_opened",
+                "show confirm_buy_dialog", "show value_total_money"));
+            Assert.Contains("grid_opened: active=True", output);
+            Assert.Contains("confirm_buy_dialog: active=False", output);
+            Assert.Contains("text=\"200\"", output);
+            Assert.Contains("<totalMoney>200</totalMoney>", run.Save());
+        }
+
+        [Fact]
         public void WhileTheDialogIsOpenExitWaitsAndCancelBuysNothing()
         {
             GameRun run = PlayerWithMoney(300);
