@@ -9,7 +9,7 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 
-public class garden_shop_control_class : MonoBehaviour
+public class garden_shop_control_class : shop_dog_control_class
 {
     public info_shop_table_control_class Pinfo_shop_table_control_class;
     public confirm_buy_dialog_shop_class Pconfirm_buy_dialog_shop_class;
@@ -28,6 +28,7 @@ public class garden_shop_control_class : MonoBehaviour
         // Loads the shop save data into the static slot that
         // confirm_buy_dialog_shop_class.SaveNewBoughtItem writes to.
         UserDefinedClass.PStructSave_shop = (StructSave_shop)PMClobalFunc.GetSaveSceneStruct("shop");
+        ListBoughtItemsInInt = new List<int>();
         PPlaneEff = new Plane(Vector3.forward, new Vector3(0, 0, 0));
         yield return null;
     }

@@ -67,16 +67,19 @@ namespace UnityEngine
         public static void ReleaseTemporary(RenderTexture t) { }
     }
 
+    /// <summary>A movie draws nothing; once played it runs its length (listed after its path in Resources/art.txt), or for good if it loops.</summary>
     public class MovieTexture : Texture
     {
-        public bool isPlaying { get; private set; }
+        bool playing;
+        float started;
+        public bool isPlaying { get { return playing && (loop || Time.time - started < duration); } }
         public bool loop { get; set; }
         public float duration { get; set; } = 1f;
         public AudioClip audioClip { get; set; }
-        internal MovieTexture(string name) { this.name = name; audioClip = new AudioClip(name); }
-        public void Play() { isPlaying = true; }
-        public void Pause() { isPlaying = false; }
-        public void Stop() { isPlaying = false; }
+        internal MovieTexture(string name, float length) { this.name = name; duration = length; audioClip = new AudioClip(name) { length = length }; }
+        public void Play() { if (!isPlaying) started = Time.time; playing = true; }
+        public void Pause() { playing = false; }
+        public void Stop() { playing = false; }
     }
 
     public class Sprite : Object
@@ -218,7 +221,7 @@ namespace UnityEngine
             if (type == typeof(Sprite) || type == typeof(Object)) return Sprite.Blank(n);
             if (type == typeof(Texture2D) || type == typeof(Texture)) return new Texture2D(n);
             if (type == typeof(AudioClip)) return new AudioClip(n);
-            if (type == typeof(MovieTexture)) return new MovieTexture(n);
+            if (type == typeof(MovieTexture)) return new MovieTexture(n, Frames(path).Select(f => float.Parse(f, System.Globalization.CultureInfo.InvariantCulture)).FirstOrDefault());
             if (type == typeof(RuntimeAnimatorController)) return new RuntimeAnimatorController(path);
             if (type == typeof(Font)) return new Font(n);
             if (type == typeof(Material)) return new Material((Shader)null) { name = n };

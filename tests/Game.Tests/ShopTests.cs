@@ -6,7 +6,7 @@ namespace Game.Tests
     public class ShopTests
     {
         /// <summary>A first start that creates "Anna", then her saved money set to the given sum.</summary>
-        static GameRun PlayerWithMoney(int money)
+        internal static GameRun PlayerWithMoney(int money)
         {
             var run = new GameRun();
             run.Play(GameRun.NewPlayer);
