@@ -92,6 +92,22 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void AMushroomThatComesWhileTheNextLevelIsLaidOutWaitsForABallAndThatLevelStillClearsAPair()
+        {
+            // With four colours a blue shot wins level 1 about 23 s in, so the mushroom comes while level 2 is
+            // being laid out; seed 3 fixes that level and its side pieces.
+            GameRun run = PlayerInLevelOne(4, out _);
+            run.EditSave(save => SavedField(save, 4, 1, 40, 4, 62, 4, 316, 4));
+            string output = run.Play("seed 3", "wait 5", "click btn_play_mm_4", "wait 5", "click btn_ok_continue", "wait 23", "click 4.46 2.0",
+                "wait 12", "show digit_level_begin", "show digit_to_next", "click 4.46 1.2", "wait 6", "show digit_to_next");
+            Assert.Contains(Level(2), output);
+            // The yellow piece of row 3 lands beside the yellow tile there: the pair clears and one tile fewer is left to go.
+            Assert.Contains("digit_to_next: active=True position=(0.0, 0.0, 0.0) scale=(1.0, 1.0, 1.0) text=\"40\"", output);
+            Assert.Contains("digit_to_next: active=True position=(0.0, 0.0, 0.0) scale=(1.0, 1.0, 1.0) text=\"39\"", output);
+            Assert.DoesNotContain("Exception", output);
+        }
+
+        [Fact]
         public void HelpLaysOutTheRulesAndItsButtonClosesIt()
         {
             PlayerInLevelOne(2, out string output, "click trigger_help", "wait 1", "show help_stroka_9(Clone)", "click trigger_close_help", "wait 1", "show help_fon");
