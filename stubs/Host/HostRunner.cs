@@ -1,9 +1,9 @@
 // The host runner, part of the host stand-in (Unity is the host and is not rebuilt here). It does
 // Unity's part and no more: loads the first scene, runs frames, and turns typed lines on standard
 // input into the engine's input:
-//   click NAME   OnMouseEnter/OnMouseDown/OnMouseUp/OnMouseUpAsButton/OnMouseExit on the named
-//                object, with the mouse over it; with no such object, presses the IMGUI button
-//                of that label
+//   click NAME   moves the mouse over the named object (OnMouseEnter) a frame before it sends
+//                OnMouseDown/OnMouseUp/OnMouseUpAsButton/OnMouseExit; with no such object, presses
+//                the IMGUI button of that label
 //   key NAME     presses and releases a key          type TEXT   types text into the focused field
 //   wait SECONDS runs frames                         show NAME   prints what the screen shows of it
 //   load NAME    opens scene NAME the game's own way  quit
@@ -102,6 +102,7 @@ namespace Host
             {
                 // Nothing there to receive it: the press still reaches whatever reads the mouse.
                 if (Camera.main != null) Input.mousePosition = Camera.main.WorldToScreenPoint(new Vector3(x, y, 0));
+                Frame();
                 Input.Press(0); Frame(); Input.Release(0); Frame();
                 return;
             }
@@ -118,6 +119,8 @@ namespace Host
             Camera cam = Camera.allCameras.Where(c => (c.cullingMask & (1 << go.layer)) != 0).OrderByDescending(c => c.depth).FirstOrDefault() ?? Camera.main;
             if (cam != null) Input.mousePosition = cam.WorldToScreenPoint(atPoint ? new Vector3(x, y, go.transform.position.z) : go.transform.position);
             Send(go, "OnMouseEnter");
+            // A real mouse rests over the point for a frame before it presses, so what reads the hover has seen it.
+            Frame();
             Input.Press(0);
             Send(go, "OnMouseDown");
             Frame();

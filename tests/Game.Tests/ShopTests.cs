@@ -46,6 +46,15 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void AClickOnADogRightAfterAnotherAsksForTheDogClicked()
+        {
+            // Dog 2 is too dear for 300, so its click opens nothing but its hover fills the info table.
+            GameRun run = PlayerWithMoney(300);
+            string output = run.Play("wait 5", "click btn_shop_mm", "wait 5", "click dog_2", "click dog_1", "wait 1", "show confirm_buy_dialog/item");
+            Assert.Contains("item: active=True position=(-2.0, 0.0, -5.0) scale=(1.0, 1.0, 1.0) text=\"Dog 1?\"", output);
+        }
+
+        [Fact]
         public void ABoughtDogIsLockedAgainstASecondSale()
         {
             GameRun run = PlayerWithMoney(300);
