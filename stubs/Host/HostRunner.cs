@@ -5,7 +5,8 @@
 //                OnMouseDown/OnMouseUp/OnMouseUpAsButton/OnMouseExit; with no such object, presses
 //                the IMGUI button of that label
 //   key NAME     presses and releases a key          type TEXT   types text into the focused field
-//   wait SECONDS runs frames                         show NAME   prints what the screen shows of it
+//   wait SECONDS runs frames                         show NAME   prints what the screen shows of it,
+//                                                                and the volume of its sound
 //   load NAME    opens scene NAME the game's own way  quit
 using System;
 using System.IO;
@@ -136,7 +137,7 @@ namespace Host
             if (!go.destroyed && go.activeInHierarchy) Engine.Send(go, msg, null, false, SendMessageOptions.DontRequireReceiver);
         }
 
-        /// <summary>What the screen would show of an object: active flag, place, scale, sprite and text.</summary>
+        /// <summary>What the screen would show of an object: active flag, place, scale, sprite, text and the volume of its first sound source.</summary>
         public static string Show(string name)
         {
             GameObject go = Engine.Find(name) ?? Engine.AllObjects().FirstOrDefault(g => g.name == name);
@@ -146,6 +147,8 @@ namespace Host
             if (sr != null) s += " sprite=" + (sr.sprite != null ? sr.sprite.name : "none") + (sr.enabled ? "" : " (hidden)") + " alpha=" + sr.color.a.ToString("0.##");
             Renderer r = go.GetComponent<Renderer>();
             if (r != null && r.material.mainTexture != null) s += " texture=" + r.material.mainTexture.name;
+            AudioSource au = go.GetComponent<AudioSource>();
+            if (au != null) s += " volume=" + au.volume.ToString("0.##") + (au.mute ? " (muted)" : "");
             TextMesh tm = go.GetComponent<TextMesh>();
             if (tm != null) s += " text=\"" + tm.text + "\"";
             return s;
