@@ -1,11 +1,12 @@
 // The host runner, part of the host stand-in (Unity is the host and is not rebuilt here). It does
 // Unity's part and no more: loads the first scene, runs frames, and turns typed lines on standard
 // input into the engine's input:
-//   click NAME   OnMouseEnter/OnMouseDown/OnMouseUp/OnMouseUpAsButton/OnMouseExit on the named
-//                object, with the mouse over it; with no such object, presses the IMGUI button
-//                of that label
+//   click NAME   moves the mouse over the named object (OnMouseEnter) a frame before it sends
+//                OnMouseDown/OnMouseUp/OnMouseUpAsButton/OnMouseExit; with no such object, presses
+//                the IMGUI button of that label
 //   key NAME     presses and releases a key          type TEXT   types text into the focused field
-//   wait SECONDS runs frames                         show NAME   prints what the screen shows of it
+//   wait SECONDS runs frames                         show NAME   prints what the screen shows of it,
+//                                                                and the volume of its sound
 //   load NAME    opens scene NAME the game's own way  quit
 using System;
 using System.IO;
@@ -102,6 +103,7 @@ namespace Host
             {
                 // Nothing there to receive it: the press still reaches whatever reads the mouse.
                 if (Camera.main != null) Input.mousePosition = Camera.main.WorldToScreenPoint(new Vector3(x, y, 0));
+                Frame();
                 Input.Press(0); Frame(); Input.Release(0); Frame();
                 return;
             }
@@ -118,6 +120,8 @@ namespace Host
             Camera cam = Camera.allCameras.Where(c => (c.cullingMask & (1 << go.layer)) != 0).OrderByDescending(c => c.depth).FirstOrDefault() ?? Camera.main;
             if (cam != null) Input.mousePosition = cam.WorldToScreenPoint(atPoint ? new Vector3(x, y, go.transform.position.z) : go.transform.position);
             Send(go, "OnMouseEnter");
+            // A real mouse rests over the point for a frame before it presses, so what reads the hover has seen it.
+            Frame();
             Input.Press(0);
             Send(go, "OnMouseDown");
             Frame();
@@ -133,7 +137,7 @@ namespace Host
             if (!go.destroyed && go.activeInHierarchy) Engine.Send(go, msg, null, false, SendMessageOptions.DontRequireReceiver);
         }
 
-        /// <summary>What the screen would show of an object: active flag, place, scale, sprite and text.</summary>
+        /// <summary>What the screen would show of an object: active flag, place, scale, sprite, text and the volume of its first sound source.</summary>
         public static string Show(string name)
         {
             GameObject go = Engine.Find(name) ?? Engine.AllObjects().FirstOrDefault(g => g.name == name);
@@ -143,6 +147,8 @@ namespace Host
             if (sr != null) s += " sprite=" + (sr.sprite != null ? sr.sprite.name : "none") + (sr.enabled ? "" : " (hidden)") + " alpha=" + sr.color.a.ToString("0.##");
             Renderer r = go.GetComponent<Renderer>();
             if (r != null && r.material.mainTexture != null) s += " texture=" + r.material.mainTexture.name;
+            AudioSource au = go.GetComponent<AudioSource>();
+            if (au != null) s += " volume=" + au.volume.ToString("0.##") + (au.mute ? " (muted)" : "");
             TextMesh tm = go.GetComponent<TextMesh>();
             if (tm != null) s += " text=\"" + tm.text + "\"";
             return s;
