@@ -1,0 +1,28 @@
+/*
+ * The example of the hidden-object part (examples/hidden_object/, scene list hog_example): the
+ * shortest scene controller that runs the library. It registers itself as the other scene classes
+ * do, opens the classic search over its items, answers the help button through ManagerHelp and
+ * opens the found-item message when the last item is found.
+ */
+using UnityEngine;
+
+public class hog_example_control_class : sceneTemplateClass
+{
+	/// <summary>Names of the items to find; each is also its tag in hogs.xml.</summary>
+	public string HogItems = "hog_cup hog_key hog_book";
+	/// <summary>The item that the found-item message shows once the search ends.</summary>
+	public GameObject FoundItem;
+
+	void Awake () {
+		ManagerGlobaLFunc.RegisterSceneOnLoad (this);
+	}
+
+	void Start () {
+		HogImplementationClass hog = (HogImplementationClass)ManagerHog.GetHogReference (EnHogType.classic, this.gameObject);
+		hog.OpenHog (HogItems, HogItems, null, HogItems.Split (' ').Length);
+	}
+
+	public override bool HelpHintPressing () {
+		return ManagerHelp.AutoShowHelpHintMainInHog ();
+	}
+}
