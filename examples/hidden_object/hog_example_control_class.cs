@@ -12,14 +12,27 @@ public class hog_example_control_class : sceneTemplateClass
 	public string HogItems = "hog_cup hog_key hog_book";
 	/// <summary>The item that the found-item message shows once the search ends.</summary>
 	public GameObject FoundItem;
+	HogImplementationClass hog;
+	bool searching;
 
 	void Awake () {
 		ManagerGlobaLFunc.RegisterSceneOnLoad (this);
 	}
 
 	void Start () {
-		HogImplementationClass hog = (HogImplementationClass)ManagerHog.GetHogReference (EnHogType.classic, this.gameObject);
+		hog = (HogImplementationClass)ManagerHog.GetHogReference (EnHogType.classic, this.gameObject);
 		hog.OpenHog (HogItems, HogItems, null, HogItems.Split (' ').Length);
+		ManagerGlobaLFunc.Instance.SwimHogTableInOutVisibleZone (true);
+		searching = true;
+	}
+
+	void Update () {
+		// The last item found ends the search: the table swims away and the found-item message opens.
+		if (searching && hog.GetNotFoundedHogObjs () == null) {
+			searching = false;
+			ManagerGlobaLFunc.Instance.SwimHogTableInOutVisibleZone (false);
+			ManagerDialog.OpenMsgFound (FoundItem);
+		}
 	}
 
 	public override bool HelpHintPressing () {
