@@ -1,7 +1,8 @@
 /*
  * A help button kept across scene loads. In Start it registers itself with ManagerHelp and
  * ManagerGlobaLFunc. A click at least 0.07 s after the last one asks ManagerGlobaLFunc whether
- * help is allowed, plays the help sound and passes the answer to ManagerHelp.PressHelpButton.
+ * help is allowed, plays the help sound and tells ManagerHelp.PressHelpButton whether the help stays
+ * full: a help that was given recharges.
  */
 using UnityEngine;
 
@@ -37,7 +38,7 @@ public class btn_help_pressing : MonoBehaviour
 
 			ManagerSound.PlaySound("help", 2);
 
-			ManagerHelp.PressHelpButton(f_help_valid);
+			ManagerHelp.PressHelpButton(!f_help_valid);
 		}
 	}
 }
