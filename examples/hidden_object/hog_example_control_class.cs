@@ -1,8 +1,8 @@
 /*
  * The example of the hidden-object part (examples/hidden_object/, scene list hog_example): the
  * shortest scene controller that runs the library. It registers itself as the other scene classes
- * do, opens the classic search over its items, answers the help button through ManagerHelp and
- * opens the found-item message when the last item is found.
+ * do, opens the classic search over its items and a dialog of dialogs.xml, answers the help button
+ * through ManagerHelp and opens the found-item message when the last item is found.
  */
 using UnityEngine;
 
@@ -24,6 +24,7 @@ public class hog_example_control_class : sceneTemplateClass
 		hog.OpenHog (HogItems, HogItems, null, HogItems.Split (' ').Length);
 		ManagerGlobaLFunc.Instance.SwimHogTableInOutVisibleZone (true);
 		searching = true;
+		ManagerDialog.OpenDialog ("hog_example_dlg1");
 	}
 
 	void Update () {
