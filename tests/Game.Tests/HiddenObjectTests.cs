@@ -20,8 +20,9 @@ namespace Game.Tests
         [Fact]
         public void AFoundItemFliesToItsLabelWhichIsCrossedOutAndTheLastEndsTheSearch()
         {
-            string output = InExample("click hog_cup", "wait 2", "show hog_cup", "show cross_text_classic_hog(Clone)",
+            string output = InExample("click hog_cup", "wait 2", "show particle_hog_cupOnHogTable", "show hog_cup", "show cross_text_classic_hog(Clone)",
                 "click hog_key", "wait 2", "show bg_msg_found", "click hog_book", "wait 3", "show hog_bg_table", "show bg_msg_found", "show hog_found_item");
+            Assert.Contains("particle_hog_cupOnHogTable: active=True position=(-2.3, -2.7, -1.0)", output);
             Assert.Contains("hog_cup: active=False", output);
             Assert.Contains("cross_text_classic_hog(Clone): active=True position=(-2.3, -2.7,", output);
             Assert.Contains("bg_msg_found: active=False", output);
