@@ -8,6 +8,7 @@ public class map_camera : MonoBehaviour
 {
 	void Awake()
 	{
+		DontDestroyOnLoad(gameObject);
 		ManagerGlobaLFunc.Instance.InitSettingMapCamera(GetComponent<Camera>());
 	}
 

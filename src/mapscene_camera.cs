@@ -96,8 +96,8 @@ public class mapscene_camera : MonoBehaviour {
 			vec3Coord.x = vBegMap.x;
 			vec3Coord.y=vBegMap.y;
 			// The state string may hold several space-separated tokens, and each one is handled on
-			// its own, so one scene can get more than one icon.
-			foreach (String strTypeState in Regex.Split(UserDefinedClass.GetSceneStateOnMap(strNameScene), " ")) {
+			// its own, so one scene can get more than one icon; an empty state gives no icon.
+			foreach (String strTypeState in UserDefinedClass.GetSceneStateOnMap(strNameScene).Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries)) {
 				// Enum.Parse throws if a token doesn't match an enum member name. Values other
 				// than access_only and access_tasks leave PObjSp null, and no icon is made.
 				ManagerMap.En_type_scene_state_map  typeStateMap = (ManagerMap.En_type_scene_state_map) Enum.Parse(typeof(ManagerMap.En_type_scene_state_map), strTypeState);
@@ -238,7 +238,8 @@ public class mapscene_camera : MonoBehaviour {
 
 		// The map camera is enabled with a solid colour clear, and a frame passes before the
 		// opened flag and interface mask are cleared and the next scene starts loading with
-		// sc_load.
+		// sc_load; it opens with the scene's opening effect, whose end releases the full lock that
+		// the return from the map takes.
 		ManagerGlobaLFunc.PMapCamera.clearFlags = CameraClearFlags.Color;
 		ManagerGlobaLFunc.PMapCamera.enabled = true;
 
@@ -246,6 +247,6 @@ public class mapscene_camera : MonoBehaviour {
 
 		ManagerMap.F_map_opened = false;
 		ManagerGlobaLFunc.SetMaskOpenedInterface (false, En_maskInterface.map);
-		PMClobalFunc.ExitCurrentSceneAndLoadNext (sc_load, true,true);	
+		PMClobalFunc.ExitCurrentSceneAndLoadNext (sc_load, true,false);	
 	}
 }

@@ -260,7 +260,8 @@ namespace UnityEngine
         {
             Time.Advance(dt);
             SceneManagement.SceneManager.ApplyPendingLoad();
-            foreach (MonoBehaviour mb in Live()) if (!started.Contains(mb) && awoken.Contains(mb)) { started.Add(mb); Call(mb, "Start"); }
+            // As in the engine, a script destroyed before its first frame never starts.
+            foreach (MonoBehaviour mb in Live()) if (!started.Contains(mb) && awoken.Contains(mb) && !pendingDestroy.Any(p => p.Key <= Time.time && (p.Value == mb || p.Value == mb.gameObject))) { started.Add(mb); Call(mb, "Start"); }
             Physics2D.Step(dt);
             foreach (MonoBehaviour mb in Live()) if (started.Contains(mb)) Call(mb, "FixedUpdate");
             foreach (Timer t in timers.Where(t => t.at <= Time.time).ToList())
