@@ -27,10 +27,12 @@ public class hog_example_control_class : sceneTemplateClass
 	}
 
 	void Update () {
-		// The last item found ends the search: the table swims away and the found-item message opens.
+		// The last item found ends the search: the table swims away, the inventory bar swims in and
+		// the found-item message opens.
 		if (searching && hog.GetNotFoundedHogObjs () == null) {
 			searching = false;
 			ManagerGlobaLFunc.Instance.SwimHogTableInOutVisibleZone (false);
+			ManagerGlobaLFunc.Instance.SwimInventoryInOutVisibleZone (true);
 			ManagerDialog.OpenMsgFound (FoundItem);
 		}
 	}
