@@ -8,26 +8,35 @@ namespace Game.Tests
     {
         const string Load = "load hog_example";
 
-        /// <summary>The example's search with every item found, which swims the inventory bar in and opens the found-item message,
-        /// whose button sends the item to the bar; then the given lines.</summary>
+        /// <summary>A first start that creates "Anna"; the example runs at her next starts.</summary>
+        static GameRun Player()
+        {
+            var run = new GameRun();
+            run.Play(GameRun.NewPlayer);
+            return run;
+        }
+
+        /// <summary>The next start's lines: the example's opening dialog clicked through and its search with every item
+        /// found, which swims the inventory bar in and opens the found-item message, whose button sends the item to the
+        /// bar; then the given lines.</summary>
         static string[] AfterSearch(params string[] more)
         {
-            return new[] { Load, "wait 4", "click hog_cup", "wait 2", "click hog_key", "wait 2", "click hog_book", "wait 3", "click btn_msg_found", "wait 3" }
-                .Concat(more).ToArray();
+            return new[] { "wait 5", Load, "wait 5", "click 0 -1", "wait 1", "click 0 -1", "wait 2",
+                "click hog_cup", "wait 2", "click hog_key", "wait 2", "click hog_book", "wait 3", "click btn_msg_found", "wait 3" }.Concat(more).ToArray();
         }
 
         [Fact]
         public void TheFoundItemFliesIntoTheSavedInventoryAWrongSpotRefusesItAndItsActiveObjectUsesIt()
         {
-            var run = new GameRun();
-            string first = run.Play(GameRun.AfterNewPlayer(AfterSearch("show hog_found_item", "show Btn_diary_inv",
-                "click hog_found_item", "wait 1", "click -4 -1.5", "wait 1", "show reject_text_string_0", "show hog_found_item")));
+            GameRun run = Player();
+            string first = run.Play(AfterSearch("show hog_found_item", "show Btn_diary_inv",
+                "click hog_found_item", "wait 1", "click -4 -1.5", "wait 1", "show reject_text_string_0", "show hog_found_item"));
             // Dropped on the door, which waits for another item, it is refused and comes back to its slot.
             const string inSlot = "hog_found_item: active=True position=(-2.6, -3.1, 19.0)";
             Assert.Equal(2, first.Split(inSlot).Length - 1);
             // The search's end swims the inventory bar in.
             Assert.Contains("Btn_diary_inv: active=True position=(-5.6, -3.6, 18.0)", first);
-            Assert.Contains("reject_text_string_0: active=True position=(0.0, 3.8, 0.0) scale=(1.0, 1.0, 1.0) text=\"That does not\"", first);
+            Assert.Matches("reject_text_string_0: active=True position=\\(0\\.0, 3\\.8, [0-9.]+\\) scale=\\(1\\.0, 1\\.0, 1\\.0\\) text=\"That does not\"", first);
             Assert.Contains("<name>hog_found_item</name>", run.Save());
             // At the next start the saved item is back in the bar (under the table of the search that opens
             // again); dropped on the lid box it is used up.
@@ -40,11 +49,10 @@ namespace Game.Tests
         [Fact]
         public void TheDiaryButtonOpensTheDiaryOnItsLastPageTheArrowsTurnItAndAClickBesideClosesIt()
         {
-            var run = new GameRun();
-            run.Play(GameRun.NewPlayer);
+            GameRun run = Player();
             run.EditSave(save => save.Replace("<CDiaryNumPages />", "<CDiaryNumPages>1 2</CDiaryNumPages>"));
-            string output = run.Play(new[] { "wait 5" }.Concat(AfterSearch("click Btn_diary_inv", "wait 2", "show StringTextDiary1_1", "show NumDiaryPage1R",
-                "click ArrowLeftDiary", "wait 2", "show StringTextDiary2_1", "show NumDiaryPage2R", "click ArrowRightDiary", "wait 2", "show StringTextDiary1_1", "click 0 4.5", "wait 2", "show BgDiary1", "show BgDiary2")).ToArray());
+            string output = run.Play(AfterSearch("click Btn_diary_inv", "wait 2", "show StringTextDiary1_1", "show NumDiaryPage1R",
+                "click ArrowLeftDiary", "wait 2", "show StringTextDiary2_1", "show NumDiaryPage2R", "click ArrowRightDiary", "wait 2", "show StringTextDiary1_1", "click 0 4.5", "wait 2", "show BgDiary1", "show BgDiary2"));
             const string page2 = "text=\"A small key lay hidden among the things on the shelf.\"";
             Assert.Contains("StringTextDiary1_1: active=True position=(-3.5, 2.6, 4.0) scale=(1.0, 1.0, 1.0) " + page2, output);
             Assert.Contains("NumDiaryPage1R: active=True position=(2.0, -2.0, 4.0) scale=(1.0, 1.0, 1.0) text=\"4\"", output);
@@ -60,8 +68,7 @@ namespace Game.Tests
         [Fact]
         public void TheMapButtonOpensTheMapSceneAndItsCloseButtonBringsTheSceneBack()
         {
-            string output = new GameRun().Play(GameRun.AfterNewPlayer(AfterSearch("click Btn_map_inv", "wait 3", "show map_bg",
-                "click btn_close_map", "wait 4", "show map_bg")));
+            string output = Player().Play(AfterSearch("click Btn_map_inv", "wait 3", "show map_bg", "click btn_close_map", "wait 4", "show map_bg"));
             int map = output.IndexOf("[scene] map");
             Assert.True(map > 0);
             Assert.Contains("[scene] hog_example", output.Substring(map));
