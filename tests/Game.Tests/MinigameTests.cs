@@ -108,6 +108,18 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void ABallThatFliesIntoTheSwapBonusTakesIt()
+        {
+            // Seed 5 places the swap bonus on an empty cell of row 2 about 135 s into level 1; the taken bonus is parked off the field.
+            GameRun run = PlayerInLevelOne(4, out _);
+            string output = run.Play("seed 5", "wait 5", "click btn_play_mm_4", "wait 5", "click btn_ok_continue", "wait 138",
+                "show change_temp", "click -4.46 1.6", "wait 3", "show change_temp");
+            Assert.Contains("change_temp: active=True position=(-2.4, 1.6, 185.0)", output);
+            Assert.Contains("change_temp: active=True position=(11.0, 11.0, 185.0)", output);
+            Assert.DoesNotContain("Exception", output);
+        }
+
+        [Fact]
         public void HelpLaysOutTheRulesAndItsButtonClosesIt()
         {
             PlayerInLevelOne(2, out string output, "click trigger_help", "wait 1", "show help_stroka_9(Clone)", "click trigger_close_help", "wait 1", "show help_fon");
