@@ -14,6 +14,14 @@ namespace Game.Tests
         /// <summary>The lines that create the first player, "Anna", at the first start.</summary>
         public static readonly string[] NewPlayer = { "wait 5", "type Anna", "wait 1", "click OK", "wait 3" };
 
+        /// <summary>A run whose first start has created "Anna"; the next start opens on her.</summary>
+        public static GameRun WithNewPlayer()
+        {
+            var run = new GameRun();
+            run.Play(NewPlayer);
+            return run;
+        }
+
         /// <summary>The first start's lines that create "Anna", then the given ones.</summary>
         public static string[] AfterNewPlayer(params string[] lines)
         {

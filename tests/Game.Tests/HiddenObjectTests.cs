@@ -8,8 +8,7 @@ namespace Game.Tests
         /// <summary>A first start that creates "Anna", then a second that opens the example scene and types the given lines.</summary>
         static string InExample(params string[] lines)
         {
-            var run = new GameRun();
-            run.Play(GameRun.NewPlayer);
+            GameRun run = GameRun.WithNewPlayer();
             var all = new List<string> { "wait 5", "load hog_example", "wait 5" };
             all.AddRange(lines);
             string output = run.Play(all.ToArray());

@@ -8,14 +8,6 @@ namespace Game.Tests
     {
         const string Load = "load hog_example";
 
-        /// <summary>A first start that creates "Anna"; the example runs at her next starts.</summary>
-        static GameRun Player()
-        {
-            var run = new GameRun();
-            run.Play(GameRun.NewPlayer);
-            return run;
-        }
-
         /// <summary>The next start's lines: the example's opening dialog clicked through and its search with every item
         /// found, which swims the inventory bar in and opens the found-item message, whose button sends the item to the
         /// bar; then the given lines.</summary>
@@ -28,7 +20,7 @@ namespace Game.Tests
         [Fact]
         public void TheFoundItemFliesIntoTheSavedInventoryAWrongSpotRefusesItAndItsActiveObjectUsesIt()
         {
-            GameRun run = Player();
+            GameRun run = GameRun.WithNewPlayer();
             string first = run.Play(AfterSearch("show hog_found_item", "show Btn_diary_inv",
                 "click hog_found_item", "wait 1", "click -4 -1.5", "wait 1", "show reject_text_string_0", "show hog_found_item"));
             // Dropped on the door, which waits for another item, it is refused and comes back to its slot.
@@ -49,7 +41,7 @@ namespace Game.Tests
         [Fact]
         public void TheDiaryButtonOpensTheDiaryOnItsLastPageTheArrowsTurnItAndAClickBesideClosesIt()
         {
-            GameRun run = Player();
+            GameRun run = GameRun.WithNewPlayer();
             run.EditSave(save => save.Replace("<CDiaryNumPages />", "<CDiaryNumPages>1 2</CDiaryNumPages>"));
             string output = run.Play(AfterSearch("click Btn_diary_inv", "wait 2", "show StringTextDiary1_1", "show NumDiaryPage1R",
                 "click ArrowLeftDiary", "wait 2", "show StringTextDiary2_1", "show NumDiaryPage2R", "click ArrowRightDiary", "wait 2", "show StringTextDiary1_1", "click 0 4.5", "wait 2", "show BgDiary1", "show BgDiary2"));
@@ -68,7 +60,7 @@ namespace Game.Tests
         [Fact]
         public void TheMapButtonOpensTheMapSceneAndItsCloseButtonBringsTheSceneBack()
         {
-            string output = Player().Play(AfterSearch("click Btn_map_inv", "wait 3", "show map_bg", "click btn_close_map", "wait 4", "show map_bg"));
+            string output = GameRun.WithNewPlayer().Play(AfterSearch("click Btn_map_inv", "wait 3", "show map_bg", "click btn_close_map", "wait 4", "show map_bg"));
             int map = output.IndexOf("[scene] map");
             Assert.True(map > 0);
             Assert.Contains("[scene] hog_example", output.Substring(map));

@@ -7,8 +7,7 @@ namespace Game.Tests
         [Fact]
         public void PlayersAreCreatedSelectedAndDeletedThroughTheConfirmDialog()
         {
-            var run = new GameRun();
-            run.Play(GameRun.NewPlayer);
+            GameRun run = GameRun.WithNewPlayer();
             Assert.Contains("<PlayerName>Anna", run.Save());
 
             string output = run.Play("wait 5", "show HelloText", "click btn_profile_mm", "wait 3", "click btn_new_mm_profile", "wait 2", "type Bob", "wait 1",

@@ -8,8 +8,7 @@ namespace Game.Tests
         /// <summary>A first start that creates "Anna", then her saved money set to the given sum.</summary>
         internal static GameRun PlayerWithMoney(int money)
         {
-            var run = new GameRun();
-            run.Play(GameRun.NewPlayer);
+            GameRun run = GameRun.WithNewPlayer();
             run.EditSave(save => save.Replace("<totalMoney>0</totalMoney>", "<totalMoney>" + money + "</totalMoney>"));
             return run;
         }
