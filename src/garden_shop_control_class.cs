@@ -30,7 +30,21 @@ public class garden_shop_control_class : shop_dog_control_class
         UserDefinedClass.PStructSave_shop = (StructSave_shop)PMClobalFunc.GetSaveSceneStruct("shop");
         ListBoughtItemsInInt = new List<int>();
         PPlaneEff = new Plane(Vector3.forward, new Vector3(0, 0, 0));
+        // By the time this resumes, the items' Start methods have run; the saved purchases are
+        // then restored, the integer list mirroring the saved one index for index.
         yield return null;
+        foreach (string saved in UserDefinedClass.PStructSave_shop.ListBoughtItems)
+        {
+            ListBoughtItemsInInt.Add(int.Parse(saved.Split('_')[0]));
+        }
+        foreach (item_garden_shop_class it in GetComponentsInChildren<item_garden_shop_class>())
+        {
+            if (ListBoughtItemsInInt.Contains(it.getHashCodeOfName()))
+            {
+                it.ShowBoughtView();
+                it.ShowBoughtAtStart();
+            }
+        }
     }
 	// Update is called once per frame
 	void Update ()

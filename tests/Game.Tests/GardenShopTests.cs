@@ -23,6 +23,20 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void AnItemBoughtInOneRunShowsBoughtAtTheNextStartAndOpensNoDialog()
+        {
+            GameRun run = ShopTests.PlayerWithMoney(300);
+            run.Play(Then("click btn_shop_ask_buy_yes", "wait 2"));
+            string output = run.Play(Then("show garden_shop_control/garden_item_1/flowers", "show confirm_buy_dialog", "show value_total_money"));
+            Assert.Contains("flowers: active=True", output);
+            Assert.Contains("confirm_buy_dialog: active=False", output);
+            Assert.Contains("text=\"200\"", output);
+            string save = run.Save();
+            Assert.Contains("<totalMoney>200</totalMoney>", save);
+            Assert.Matches("<BoughtItems>\\s*<Cell>-?\\d+</Cell>\\s*</BoughtItems>", save);
+        }
+
+        [Fact]
         public void HoveringFillsTheInfoTableAndTooLittleMoneyOpensNoDialog()
         {
             var run = new GameRun();
