@@ -282,6 +282,8 @@ namespace UnityEngine
         public void SetParent(Transform p, bool worldPositionStays)
         {
             Vector3 wp = position; Quaternion wr = rotation; Vector3 ws = lossyScale;
+            // Taken out to the root, an object stays in the scene of the object it belonged to.
+            if (p == null && parentTr != null) gameObject.keepOnLoad = root.gameObject.keepOnLoad;
             if (parentTr != null) parentTr.children.Remove(this);
             parentTr = p;
             if (p != null) p.children.Add(this);

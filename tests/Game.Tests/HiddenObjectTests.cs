@@ -45,10 +45,12 @@ namespace Game.Tests
         public void HelpPointsAtAnItemNotFoundYetThenRecharges()
         {
             string output = InExample("click hog_cup", "wait 2", "click btn_help", "wait 1", "show help_point_main1", "show help_shift_overlay",
-                "click btn_help", "wait 6", "show help_shift_overlay", "click btn_help", "wait 1");
+                "click btn_help", "wait 6", "show help_shift_overlay", "show help_point_main1", "click btn_help", "wait 1");
             Assert.Matches("help_point_main1: active=True position=\\((0\\.0, 2\\.0|3\\.0, 0\\.5), -3\\.0\\)", output);
             Assert.Contains("help_shift_overlay: active=True position=(5.9, -3.6, -1.0) scale=(1.0, 1.0, 1.0) sprite=help_shift_overlay alpha=1", output);
             Assert.Contains("help_shift_overlay: active=True position=(5.9, -3.6, -1.0) scale=(1.0, 1.0, 1.0) sprite=help_shift_overlay (hidden)", output);
+            // The marker hides after its animation.
+            Assert.Contains("help_point_main1: active=False", output);
             Assert.Single(System.Text.RegularExpressions.Regex.Matches(output, "nothing to click: btn_help"));
         }
 

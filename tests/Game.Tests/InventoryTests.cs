@@ -29,13 +29,21 @@ namespace Game.Tests
             // The search's end swims the inventory bar in.
             Assert.Contains("Btn_diary_inv: active=True position=(-5.6, -3.6, 18.0)", first);
             Assert.Matches("reject_text_string_0: active=True position=\\(0\\.0, 3\\.8, [0-9.]+\\) scale=\\(1\\.0, 1\\.0, 1\\.0\\) text=\"That does not\"", first);
-            Assert.Contains("<name>hog_found_item</name>", run.Save());
+            string saved = run.Save();
+            Assert.Contains("<name>hog_found_item</name>", saved);
+            // A start that ends the search again: the item restored from the save stays in slot 1 and can be taken,
+            // and the scene's own item goes to slot 2.
+            string again = run.Play(AfterSearch("show hog_found_item", "click hog_found_item", "wait 1", "show hog_found_item"));
+            Assert.Contains(inSlot, again);
+            Assert.Contains("hog_found_item: active=True position=(-2.6, -3.1, 10.0)", again);
+            Assert.Equal(3, run.Save().Split("<name>hog_found_item</name>").Length);
+            run.EditSave(_ => saved);
             // At the next start the saved item is back in the bar (under the table of the search that opens
             // again); dropped on the lid box it is used up.
             string second = run.Play("wait 5", Load, "wait 4", "click hog_found_item", "wait 1", "click 4 -1.5", "wait 2", "show hog_found_item");
             Assert.DoesNotContain("hog_found_item: active=True", second);
             Assert.DoesNotContain("<name>hog_found_item</name>", run.Save());
-            Assert.DoesNotContain("Exception", first + second);
+            Assert.DoesNotContain("Exception", first + again + second);
         }
 
         [Fact]
@@ -60,12 +68,17 @@ namespace Game.Tests
         [Fact]
         public void TheMapButtonOpensTheMapSceneAndItsCloseButtonBringsTheSceneBack()
         {
-            string output = GameRun.WithNewPlayer().Play(AfterSearch("click Btn_map_inv", "wait 3", "show map_bg", "click btn_close_map", "wait 4", "show map_bg"));
+            GameRun run = GameRun.WithNewPlayer();
+            run.EditSave(save => save.Replace("<CDiaryNumPages />", "<CDiaryNumPages>1 2</CDiaryNumPages>"));
+            // Back from the map, the scene's dialog is clicked through and the bar's diary button opens the diary.
+            string output = run.Play(AfterSearch("click Btn_map_inv", "wait 3", "show map_bg", "click btn_close_map", "wait 4", "show map_bg",
+                "click 0 -1", "wait 1", "click 0 -1", "wait 2", "click Btn_diary_inv", "wait 2", "show BgDiary1"));
             int map = output.IndexOf("[scene] map");
             Assert.True(map > 0);
             Assert.Contains("[scene] hog_example", output.Substring(map));
             Assert.Contains("map_bg: active=True", output);
             Assert.Contains("map_bg: not found", output);
+            Assert.Contains("BgDiary1: active=True", output);
             Assert.DoesNotContain("Exception", output);
         }
     }
