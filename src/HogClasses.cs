@@ -478,10 +478,12 @@ public class add_inventory_class : MonoBehaviour, IMouseAttaching
 				}
 			}
 			// This runs on the frame the scale-back finishes, since the outer check needs a flag
-			// set on entry; it re-enables clicks and clears the cursor slot.
+			// set on entry; it re-enables clicks and clears the cursor slot if it still holds this object.
 			if (!isAttached && !comeBack) {
 				this.gameObject.GetComponent<BoxCollider2D> ().enabled = true;
-				ManagerCursor.AttachedObjToCursor = null;
+				if (ManagerCursor.AttachedObjToCursor == this.gameObject) {
+					ManagerCursor.AttachedObjToCursor = null;
+				}
 			}
 		}
 	}
