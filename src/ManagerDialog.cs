@@ -388,9 +388,10 @@ public static class ManagerDialog {
 									cur_str = cur_str + " " + tmpStrArray[tmp_i];
 								}
 								PtextMesh.text = cur_str;
-								// A word is kept only while the whole line stays strictly narrower
-								// than the limit; the word that overflows stays for the next line.
-								if (PmeshRender.bounds.size.x < maxLengthDlgTextString) {
+								// A word is kept while the whole line stays strictly narrower than
+								// the limit, or when nothing has been kept on the line yet; the
+								// word that overflows stays for the next line.
+								if (PmeshRender.bounds.size.x < maxLengthDlgTextString || String.IsNullOrEmpty(tmp_str)) {
 									indNextSearchingPos++;
 									tmp_str = cur_str;
 								} else {
@@ -560,7 +561,7 @@ public static class ManagerDialog {
 											cur_str = cur_str + " " + tmpStrArray[tmp_i];
 										}
 										PtextMesh.text = cur_str;
-										if (PmeshRender.bounds.size.x < maxLengthDlgTextString) {
+										if (PmeshRender.bounds.size.x < maxLengthDlgTextString || String.IsNullOrEmpty(tmp_str)) {
 											indNextSearchingPos++;
 											tmp_str = cur_str;
 										} else {
@@ -652,7 +653,7 @@ public static class ManagerDialog {
 							cur_str = cur_str + " " + tmpStrArray[tmp_i];
 						}
 						PtextMesh.text = cur_str;
-						if (PmeshRender.bounds.size.x < maxLengthRejectTextString) {
+						if (PmeshRender.bounds.size.x < maxLengthRejectTextString || String.IsNullOrEmpty(tmp_str)) {
 							indNextSearchingPos++;
 							tmp_str = cur_str;
 						} else {
