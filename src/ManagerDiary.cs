@@ -482,7 +482,7 @@ public static class ManagerDiary
             ListPage1Content.Add(ObjPage1NumberR);
             ObjPage1NumberR.transform.position = ObjPage1NumberR.GetComponent<string_text_diary_class>().initial_position + v3_add;
             ObjPage1NumberR.transform.parent = ObjParentpage1.transform;
-            tmpColor = ObjPage2NumberR.GetComponent<TextMesh>().color;
+            tmpColor = ObjPage1NumberR.GetComponent<TextMesh>().color;
             tmpColor.a = 1.0f;
             ObjPage1NumberR.GetComponent<TextMesh>().color = tmpColor;
         }
@@ -494,7 +494,7 @@ public static class ManagerDiary
             ObjParentpage2.transform.position = v3_add + ObjParentpage2.GetComponent<parent_diary_page_class>().initial_position;
             ObjBg2.SetActive(true);
             ListPage2Content.Add(ObjBg2);
-            ObjBg2.transform.position = ObjBg1.GetComponent<bg_diary_class>().initial_position + v3_add;
+            ObjBg2.transform.position = ObjBg2.GetComponent<bg_diary_class>().initial_position + v3_add;
             ObjBg2.transform.parent = ObjParentpage2.transform;
             ObjBg2.GetComponent<SpriteRenderer>().color = Color.white;
             //------------ Картинка------------------
@@ -783,7 +783,6 @@ public static class ManagerDiary
         // Shows page jumpPage on the first layer with no animation. Nothing checks that jumpPage
         // is a valid index into ListPagesDiary, and the arrows and slider pointer are not updated
         // here.
-        ListPage1Content.RemoveRange(0, ListPage1Content.Count);
         foreach (var item in ListPage2Content)
         {
             ListVisibleOpenedObjects.Remove(item);
@@ -792,6 +791,7 @@ public static class ManagerDiary
         {
             ListVisibleOpenedObjects.Remove(item);
         }
+        ListPage1Content.RemoveRange(0, ListPage1Content.Count);
 
         // FillVisiblePage reads the page id at this index.
         NumCurPage = jumpPage;
