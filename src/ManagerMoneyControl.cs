@@ -33,7 +33,7 @@ public static class ManagerMoneyControl
         
     /// <summary>
     /// Source and target kinds of the current flow, which OnEndFlowMoney branches on. typeMoneyFrom
-    /// is null_source when FromObj was passed in, and typeMoneyTo changes only when ToObj is null.
+    /// is null_source when FromObj was passed in, and typeMoneyTo is null_source when ToObj was passed in.
     /// </summary>
     private static En_SourceMoneyFlow typeMoneyFrom;
     private static En_SourceMoneyFlow typeMoneyTo;
@@ -287,7 +287,7 @@ public static class ManagerMoneyControl
             CurrentSourceToTextMesh = ToObj.GetComponent<TextMesh>();
             // The target starts from whatever number its field currently shows.
             ValueMoneyVisibleTo = Int32.Parse(CurrentSourceToTextMesh.text);
-            
+            typeMoneyTo = En_SourceMoneyFlow.null_source;
         }
         else if (toType == En_SourceMoneyFlow.total)
         {
@@ -306,13 +306,13 @@ public static class ManagerMoneyControl
         }
         
         
-        // Always true after the early return. Every source except gaming_win locks all clicks
-        // here; OnEndFlowMoney unlocks them in its ask_double, in_double and level_win branches,
-        // while a gaming_win flow leaves input free.
+        // Always true after the early return. The ask_double, in_double and level_win sources lock
+        // all clicks here; OnEndFlowMoney unlocks them in those branches, while gaming_win and
+        // explicit source objects leave input free.
         if (ValueMoneyVisibleFrom != 0)
         {   
             //---------
-            if(fromType != En_SourceMoneyFlow.gaming_win)
+            if((typeMoneyFrom != En_SourceMoneyFlow.gaming_win) && (typeMoneyFrom != En_SourceMoneyFlow.null_source))
             {
                 //Блокируем весь клик смены кадра
                 ControlMouseEvents.LockMouseEvent(ControlMouseEvents.En_typeLockMouse.full);
@@ -619,8 +619,9 @@ public static class ManagerMoneyControl
         {
             // Copies a leftover double win into the level win and then flows it into the total.
             // For example, a doubleWin of 40 gives a level win of 40; when the flow ends, the
-            // total grows by 40 and the level win returns to 0. doubleWin is left unchanged here.
+            // total grows by 40 and the level win returns to 0. doubleWin is cleared here.
             ManagerMoneyControl.SetLevelWinValue(ManagerGlobaLFunc.PStrCurThrowScenes.doubleWin);
+            ManagerGlobaLFunc.PStrCurThrowScenes.doubleWin = 0;
             ManagerMoneyControl.FlowMoney(En_SourceMoneyFlow.level_win, En_SourceMoneyFlow.total, null, null);   //впихиваем в общие очки    
         }
     }
