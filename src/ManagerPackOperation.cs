@@ -52,6 +52,7 @@ public static class ManagerPackOperation
                 tobj.InitialScale = gObjToScale.transform.localScale;
             else
                 tobj.InitialScale = Vector3.one;
+            tobj.targetScale.z = tobj.InitialScale.z;
             if(absscale == true)
             {
                 tobj.targetScale.x = koef;//задаем изменяемый масштаб spritter. Если это флаг true, то поменяем до заданного размера
@@ -200,10 +201,10 @@ public static class ManagerPackOperation
             tobj.alphaTime = time_dis_app;
             tobj.direction = appearORdisappear;
             tobj.targetAlpha = end_alpha;
-            // The current alpha is read only from a SpriteRenderer here, while the update loop can
-            // also fade a TextMesh.
+            // The current alpha is read from a SpriteRenderer, or from a TextMesh when there is
+            // none, as in the update loop.
             if(take_cur_alpha == true)
-                tobj.InitialAlpha = gObjToAlpha.GetComponent<SpriteRenderer>().color.a;
+                tobj.InitialAlpha = gObjToAlpha.GetComponent<SpriteRenderer>() != null ? gObjToAlpha.GetComponent<SpriteRenderer>().color.a : gObjToAlpha.GetComponent<TextMesh>().color.a;
             else if (appearORdisappear == true)
                 tobj.InitialAlpha = 0.0f;
             else
@@ -557,7 +558,7 @@ public static class ManagerPackOperation
 				float del_time_angle = delAngle / curRippleObj.max_angle_right;//смотрим насколько велик угол в долях 1
 				if(del_time_angle >= 1.0f)//превысили максимальный угол
 				{
-					go.transform.rotation = Quaternion.Euler(0, 0, curRippleObj.start_axis_angle - delAngle);
+					go.transform.rotation = Quaternion.Euler(0, 0, curRippleObj.start_axis_angle - curRippleObj.max_angle_right);
 					curRippleObj.startTime = Time.time;
 					curRippleObj.state = 2;
 					continue;
@@ -583,7 +584,7 @@ public static class ManagerPackOperation
 			else if(curRippleObj.state == 2)
 			{
 				//положение когда мы стоим в крайним правом положении и начинаем движение налево с некоторым замедлением
-				float delAngle = curRippleObj.end_right_speed * delTime + Mathf.Abs(curRippleObj.left_acceleration) * delTime * delTime / 2.0f;
+				float delAngle = curRippleObj.end_right_speed * delTime + Mathf.Abs(curRippleObj.right_acceleration) * delTime * delTime / 2.0f;
 				// This leg runs from start_axis_angle minus max_angle_right back toward the base
 				// angle, with the offset shrinking as delAngle grows.
 				float del_time_angle = delAngle / curRippleObj.max_angle_right;//смотрим насколько велик угол в долях 1
@@ -672,7 +673,7 @@ public class scale_property
     /// </summary>
     public Vector3 InitialScale;//начальный размер
     /// <summary>
-    /// Only x and y are assigned by the queue method.
+    /// x and y are set from the factor, and z keeps the initial z scale.
     /// </summary>
     public Vector3 targetScale;//изменяемый размер
     public float startTime;
