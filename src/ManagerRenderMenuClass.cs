@@ -306,7 +306,7 @@ public static class ManagerRenderMenuClass  // статич класс для ф
 					break;
 
 					case En_condition_enable.if_rend_enable: // - только если компонент render на объекте существует и активен
-						if (pObj.GetComponent<Renderer>().enabled) pObj.SetActive(true);
+						if (pObj.GetComponent<Renderer>() != null && pObj.GetComponent<Renderer>().enabled) pObj.SetActive(true);
 						break;
 
 						default:
@@ -816,14 +816,14 @@ public static class ManagerRenderMenuClass  // статич класс для ф
 				// - координата по центру
 				if (i%2 == 0)
 				{
-					// Band i is centred on its row counted down from the top of the background;
+					// Band i is centred on its row counted up from the bottom of the background;
 					// even bands start a quarter of the panel width right of the panel position
 					// and odd bands a quarter left.
-					BufScrShotMenuPartsObj [i].transform.position = new Vector3 (tempPos.x+p_SizeBg.x/4, YOfcetBg-rectHeight*(i+1)+rectHeight/2, tempPos.z-i*0.05f);
+					BufScrShotMenuPartsObj [i].transform.position = new Vector3 (tempPos.x+p_SizeBg.x/4, YOfcetBg-p_SizeBg.y+rectHeight*i+rectHeight/2, tempPos.z-i*0.05f);
 				}
 				else
 				{
-					BufScrShotMenuPartsObj [i].transform.position = new Vector3 (tempPos.x-p_SizeBg.x/4, YOfcetBg-rectHeight*(i+1)+rectHeight/2, tempPos.z-i*0.05f);
+					BufScrShotMenuPartsObj [i].transform.position = new Vector3 (tempPos.x-p_SizeBg.x/4, YOfcetBg-p_SizeBg.y+rectHeight*i+rectHeight/2, tempPos.z-i*0.05f);
 				}
 
 				BufScrShotMenuPartsObj [i].transform.localScale = Vector3.one;
@@ -852,6 +852,8 @@ public static class ManagerRenderMenuClass  // статич класс для ф
 		RenderTexture.active = null;
 
 		PTextureCamera.targetTexture = null;
+		RendTex.Release();
+		UnityEngine.Object.Destroy(RendTex);
 		PTextureCamera.gameObject.SetActive(false);
 
 		PNextForOpenRendParam = null;
@@ -889,9 +891,9 @@ public static class ManagerRenderMenuClass  // статич класс для ф
 			return;
 		}
 
-		ControlMouseEvents.LockMouseEvent (ControlMouseEvents.En_typeLockMouse.full, null);
-
 		if (String.IsNullOrEmpty(openedKeyMenu)) return; // - ни один из меню еще не открывался
+
+		ControlMouseEvents.LockMouseEvent (ControlMouseEvents.En_typeLockMouse.full, null);
 
 		// Both the set and the created buttons move to the capture layer so the texture camera
 		// takes them into the closing image.
@@ -919,6 +921,12 @@ public static class ManagerRenderMenuClass  // статич класс для ф
 
 		NewTex.ReadPixels(new Rect(0, 0, width_pix_rend, height_pix_rend ), 0, 0); // - разделение - какиетот объекты - часть со спрайтам - объекты фона и кнопок
 		NewTex.Apply();
+
+		RenderTexture.active = null;
+		PTextureCamera.targetTexture = null;
+		RendTex.Release();
+		UnityEngine.Object.Destroy(RendTex);
+		PTextureCamera.gameObject.SetActive(false);
 
 		// The image sits at the background position on sourceLayer, taking the place of the live
 		// menu hidden just below.
@@ -1021,7 +1029,7 @@ public static class ManagerRenderMenuClass  // статич класс для ф
 		
 			// - уничтожение объектов старых скриншотов
 			for (int i = 0; i < countDivParts; i++)
-				UnityEngine.Object.Destroy(BufScrShotMenuPartsObj[i]);
+				DestroyObjWithSprite(BufScrShotMenuPartsObj[i]);
 
 			// - Посылаем сообщение клиенту - чтобы - он знал что уже отобразен - и тогда отправлял свои объекты на отображение активация и тд
 			bgMenuObj.SendMessage("OnEndOpenRenderMenu", SendMessageOptions.DontRequireReceiver);
@@ -1048,7 +1056,7 @@ public static class ManagerRenderMenuClass  // статич класс для ф
 			// Unlocks only when a closing image exists; the instant horizontal path reaches here
 			// without one when none was made.
 			ControlMouseEvents.UnLockMouseEvent (ControlMouseEvents.En_typeLockMouse.full, null);
-			UnityEngine.Object.DestroyObject (ScrShotMenuObj);
+			DestroyObjWithSprite (ScrShotMenuObj);
 		}
 
 		// The background is activated just for the message and deactivated right after, so it ends
@@ -1084,5 +1092,17 @@ public static class ManagerRenderMenuClass  // статич класс для ф
 			countOpenedHorizBands = 0;
 			CallOnEndOfLastScaleOpen(countDivParts-1);
 		}
+	}
+
+	private static void DestroyObjWithSprite(GameObject pObj)
+	{
+		if (pObj == null) return;
+		SpriteRenderer pSprRend = pObj.GetComponent<SpriteRenderer>();
+		if (pSprRend != null && pSprRend.sprite != null)
+		{
+			UnityEngine.Object.Destroy(pSprRend.sprite.texture);
+			UnityEngine.Object.Destroy(pSprRend.sprite);
+		}
+		UnityEngine.Object.Destroy(pObj);
 	}
 }
