@@ -294,9 +294,9 @@ public static class ManagerSound
 
     public static void SoftStopSound(byte num_ch)
     {
-        // Only channel numbers 1 through 4 are accepted; anything else returns silently, and idle
+        // Only loop channel numbers 2 through 5 are accepted; anything else returns silently, and idle
         // channels are left alone.
-        if((num_ch <1)||(num_ch >4))
+        if((num_ch <DEF_Posit_Loop_Channel)||(num_ch >=DEF_Posit_Loop_Channel + DEF_Count_LoopSound_Channels))
         {
             return;
         }
