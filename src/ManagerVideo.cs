@@ -36,12 +36,16 @@ public static class ManagerVideo {
     movie_pointer = String.Empty;
     if(PMovieFile != null) {
       // The uint cast keeps only the low 32 bits of the tick count, giving keys like
-      // "intro_123456789". Two starts of the same clip within one tick would yield the same key,
-      // and Dictionary.Add then throws ArgumentException.
+      // "intro_123456789". A key already in the table, as from two starts of the same clip within
+      // one tick, moves on to the next free suffix.
       uint suffix_tabl = (uint)DateTime.Now.Ticks;
       str_return = PMovieFile.name + "_" + suffix_tabl.ToString();
 
       if(DictBufVideoObjs == null) { DictBufVideoObjs = new Dictionary<string, GameObject[]>(); }
+      while(DictBufVideoObjs.ContainsKey(str_return)) {
+        suffix_tabl++;
+        str_return = PMovieFile.name + "_" + suffix_tabl.ToString();
+      }
       go_buf = new GameObject[2] { null, null };
       if(enTypeArea == En_type_area_video.mini_plan) {
         GameObject objCanvas = new GameObject();
@@ -84,6 +88,10 @@ public static class ManagerVideo {
         pos_screen = ManagerMiniPlan.CamMiniPlan.WorldToScreenPoint(pos_world_Video);
         pos_screen.x -= (Screen.width / 2);
         pos_screen.y -= (Screen.height / 2);
+        // The canvas scaler follows screen height, so screen pixels are turned into canvas units.
+        float canv_scale = Screen.height / (float)UserDefinedClass.DEF_ResY;
+        pos_screen.x /= canv_scale;
+        pos_screen.y /= canv_scale;
 
         // Corners are the centre plus and minus half the clip size, using integer division. A
         // 320x240 clip at (200, 0) gets offsetMax (360, 120) and offsetMin (40, -120). The pixel
@@ -167,7 +175,8 @@ public static class ManagerVideo {
     foreach(var item_obj in DictBufVideoObjs) {
       arr_obj = item_obj.Value;
       if(arr_obj != null) {
-        MovieTexture MoviePlaneMaterial = (MovieTexture)arr_obj[1].GetComponent<RawImage>().texture;
+        RawImage rawImg = arr_obj[1].GetComponent<RawImage>();
+        MovieTexture MoviePlaneMaterial = (rawImg != null) ? (MovieTexture)rawImg.texture : (MovieTexture)arr_obj[0].GetComponent<Renderer>().material.mainTexture;
         MoviePlaneMaterial.Stop();
         UnityEngine.Object.Destroy(arr_obj[1]);
         UnityEngine.Object.Destroy(arr_obj[0]);
@@ -183,10 +192,11 @@ public static class ManagerVideo {
   public static bool StartPlayFullSceneVideo(MovieTexture PMovieFile, bool delete_after_end, GameObject ObjForCallBack,
     bool loop, float duration_video, float light_intensity, Color light_Color, out string movie_pointer) 
   {
-    // Sets the flag that StartPlayVideo reads and clears in its main_scene branch. As a result,
+    // Sets the flag, when a clip is given, that StartPlayVideo reads and clears in its main_scene
+    // branch. As a result,
     // the plane is sized to the reference resolution rather than to the clip, and it is placed at
     // the world origin.
-    b_OnFullSceneVideo = true;
+    b_OnFullSceneVideo = (PMovieFile != null);
     bool bRet = false;
     bRet = StartPlayVideo(PMovieFile, En_type_area_video.main_scene, Vector3.zero, delete_after_end, ObjForCallBack,
       loop, duration_video, light_intensity, light_Color, out movie_pointer);
@@ -217,6 +227,10 @@ public static class ManagerVideo {
       str_return = PMovieFile.name + "_" + suffix_tabl.ToString();
 
       if(DictBufVideoObjs == null) { DictBufVideoObjs = new Dictionary<string, GameObject[]>(); }
+      while(DictBufVideoObjs.ContainsKey(str_return)) {
+        suffix_tabl++;
+        str_return = PMovieFile.name + "_" + suffix_tabl.ToString();
+      }
       if(enTypeArea == En_type_area_video.mini_plan) {
         // The plane is rotated before its collider bounds are read, so the scale below is computed
         // from the rotated extents.
@@ -421,7 +435,8 @@ public static class ManagerVideo {
         if(arr_obj != null) {
           plane = arr_obj[0];
           GameObject lightObj = arr_obj[1];
-          MovieTexture Video = (MovieTexture)plane.GetComponent<Renderer>().material.mainTexture;
+          Renderer rend = plane.GetComponent<Renderer>();
+          MovieTexture Video = (rend != null) ? (MovieTexture)rend.material.mainTexture : (MovieTexture)lightObj.GetComponent<RawImage>().texture;
           Video.Stop();
           UnityEngine.Object.Destroy(plane);
           UnityEngine.Object.Destroy(lightObj);
