@@ -447,6 +447,13 @@ public static class ManagerMinigame
 							}
 							else
 							{
+								if (string.IsNullOrEmpty(strPrevWord))
+								{
+									// слово длиннее лимита остаётся на строке одно
+									iBeg_Pos++;
+									nB++;
+									break;
+								}
 								// первышен лимит, стираем последнее слово
 								TMSHelpText.text = strPrevWord;
 								break;
