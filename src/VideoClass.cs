@@ -25,7 +25,7 @@ public class SubtitleMemberClass
     public Color colorText;
     /// <summary>
     /// ShowSubtitle treats 1 as middle, 2 as top and any other value as bottom; the stored number
-    /// is the XML value multiplied by Screen.height and divided by DEF_SizeY_Template.
+    /// is the XML value as read.
     /// </summary>
     public int vertPosition;
     public float speedFading; // fading duration - in seconds (read in milliseconds)
@@ -363,7 +363,7 @@ public class VideoClass : MonoBehaviour
             tmpSubT.speedFading = float.Parse(attributes.GetNamedItem("speedFading").Value) / 1000;
             tmpSubT.timeBegin = int.Parse(attributes.GetNamedItem("timeBegin").Value);
             tmpSubT.timeEnd = int.Parse(attributes.GetNamedItem("timeEnd").Value);
-            tmpSubT.vertPosition = (int.Parse(attributes.GetNamedItem("vertPosition").Value) * Screen.height / ManagerGlobaLFunc.DEF_SizeY_Template);
+            tmpSubT.vertPosition = int.Parse(attributes.GetNamedItem("vertPosition").Value);
             // colorText
             string tmpStr = attributes.GetNamedItem("colorText").Value;
             // Colour strings hold four space-separated numbers r g b a from 0 to 255, peeled off
@@ -440,7 +440,7 @@ public class VideoClass : MonoBehaviour
     /// </summary>
     public bool IsVideoPlaying()
     {
-        return movTexture.isPlaying;
+        return movTexture != null && movTexture.isPlaying;
     }
 
     void Update()
@@ -459,7 +459,8 @@ public class VideoClass : MonoBehaviour
             // The close finishes on the 32nd closing frame, one frame after the last scale step.
             if (countClosing > 31)
             {
-                movTexture.Stop();
+                if (movTexture != null)
+                    movTexture.Stop();
                 F_start_closing = false;
                 countClosing = 0;
                 // Deactivating the object also stops its coroutines, including ShowSubtitle, and
