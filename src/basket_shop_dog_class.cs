@@ -104,7 +104,7 @@ public class basket_shop_dog_class : MonoBehaviour
 		{
 			//-------------------------- disappearing
 
-			interval = interval + Time.time;
+			interval = interval + Time.deltaTime;
 			
 			iK = Mathf.Clamp01(interval / def_dissap_time);
 			
