@@ -809,16 +809,16 @@ public class double_game_set_class : MonoBehaviour
             world_pos_v3.x -= bounds_bg_sprite.extents.x;
             persp_pos_v3 = ConvertOrthoWorldToPerspCoord(world_pos_v3, particObjTemplate.transform.position.z);
 
-            // Each of the two clones removes itself after 5 seconds through DelayedDeleteParticle.
+            // Each of the two clones is removed after 5 seconds by a delayed Destroy.
             objParticleClone1 = (GameObject)Instantiate(particObjTemplate, persp_pos_v3, Quaternion.identity);
             objParticleClone1.SetActive(true);
-            StartCoroutine(DelayedDeleteParticle(objParticleClone1));
+            Destroy(objParticleClone1, 5f);
 
             world_pos_v3.x += bounds_bg_sprite.size.x;
             persp_pos_v3 = ConvertOrthoWorldToPerspCoord(world_pos_v3, particObjTemplate.transform.position.z);
             objParticleClone2 = (GameObject)Instantiate(particObjTemplate, persp_pos_v3, Quaternion.identity);
             objParticleClone2.SetActive(true);
-            StartCoroutine(DelayedDeleteParticle(objParticleClone2));
+            Destroy(objParticleClone2, 5f);
 
             // The cards become clickable on landing, before the panel has fully settled.
             ObjPlayerCard1.GetComponent<button_chang_img_behav>().SetInActive(true);
