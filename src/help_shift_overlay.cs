@@ -71,6 +71,9 @@ public class help_shift_overlay : MonoBehaviour
 				// The pivot is centered and the scale is 100 pixels per unit, so the shortened
 				// sprite stays centered on shift_pos.
 				sprite_new = Sprite.Create (PInitialSprite.texture, rectTexture, new Vector2 (0.5f, 0.5f), 100);
+				if (SpRend.sprite != null && SpRend.sprite != PInitialSprite) {
+					Destroy (SpRend.sprite);
+				}
 				SpRend.sprite = sprite_new;
 
 				Vector3 newPosUroven = shift_pos;
@@ -85,6 +88,9 @@ public class help_shift_overlay : MonoBehaviour
 				}
 			} else {
 				//resume sprite to initial
+				if (SpRend.sprite != null && SpRend.sprite != PInitialSprite) {
+					Destroy (SpRend.sprite);
+				}
 				gameObject.GetComponent<SpriteRenderer> ().sprite = PInitialSprite;
 				ManagerHelp.ShiftOverlayEnded ();
 
