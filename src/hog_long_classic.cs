@@ -93,8 +93,8 @@ public class hog_long_classic : hog_classic
             if (findGameObject != null)
             {
                 // The pair is added only when the XML record reads successfully, and its NameOnHog
-                // attribute becomes the label text. i still advances after a failed read, so that
-                // slot position gets no label.
+                // attribute becomes the label text. i still advances after a failed read, so the
+                // XML records stay aligned; slots follow the label's list index.
                 xml_processing.ReadTagFromXmlFile(En_typeXml.hogs, cArrFlyHogObjsName[i]);
                 if (xml_processing.GetLastXmlOperState())
                 {
@@ -121,14 +121,14 @@ public class hog_long_classic : hog_classic
                     // Only labels with index below visibleAtOnce are placed, at 5 less on z than
                     // hog_bg_table. Later labels stay inactive until ReNewLastFindedObj brings
                     // them in.
-                    if (i < visibleAtOnce)
+                    if (ListTextHogObj.Count <= visibleAtOnce)
                     {
                         Vector3 newPlaceThisObj = Vector3.zero;
                         newPlaceThisObj.z = objWidgets.transform.position.z - 5.0f;
                         // Left, middle or right picks the column; top, middle_up, middle_down or
                         // bottom picks the row. For example, middle_middle_down gives x =
                         // -2.259968 + 2.259968 = 0 and y = -2.689024 + 2·(-0.279312) = -3.247648.
-                        switch ((EnHogTextPos)ArrEnumPos[i])
+                        switch ((EnHogTextPos)ArrEnumPos[ListTextHogObj.Count - 1])
                         {
                             case EnHogTextPos.left_top:
                                 newPlaceThisObj.x = DEF_X_Center_MostLeft_Object_In_Table;
