@@ -213,8 +213,8 @@ public class hog_shadow : HogImplementationClass
                 Vector3 updateXYPosFlyObj = Vector3.zero; // Создаем координаты для предмета 3 
                 updateXYPosFlyObj.x = def_X_most_left_pos_shadow_in_hog_table + def_X_step_between_shadows_in_hog_table * (visibleMaxCount - 1);
                 updateXYPosFlyObj.y = def_Y_pos_shadow_in_hog_table;
-                // Its z is taken from the found shadow, less 5.
-                updateXYPosFlyObj.z = findedTextObj.transform.position.z - 5.0f;
+                // Its z is taken from the found shadow.
+                updateXYPosFlyObj.z = findedTextObj.transform.position.z;
 
                 returnObj = ListTextHogObj[visibleMaxCount - 1]; // предмет 3 установлен на ту же позицию что и предмет 1
                 returnObj.transform.position = updateXYPosFlyObj;
