@@ -503,6 +503,7 @@ public static class InventoryGlobFuncClass
             GameObject tempObj = ListInventoryObj[0];
             ListInventoryObj.RemoveAt(0);
             ManagerGlobaLFunc.ListBufInventoryObjs.Remove(tempObj);
+            ManagerGlobaLFunc.ListBufInventoryObjs.Remove(tempObj.GetComponent<inventory_obj_class>().objTextSubjId);
             GameObject.Destroy(tempObj.GetComponent<inventory_obj_class>().objTextSubjId);
             GameObject.Destroy(tempObj);
         }
@@ -581,7 +582,7 @@ public static class InventoryGlobFuncClass
                         tInvObjClass.SubjId = int.Parse(tMinicollect[3].Value);
                         //вызываем функцию увеличения объекта с субйди столько раз сколько считано из файла сохранения
                         tInvObjClass.curCount = 0;
-                        while(tInvObjClass.curCount < tInvObjSave.count)
+                        for (int n = 0; n < tInvObjSave.count; n++)
                         {
                             IncCountObjWithSubjectId(tempObj);
                         }
@@ -636,6 +637,7 @@ public static class InventoryGlobFuncClass
         }
         if (subId != 0)
         {
+            cnt = 0;
             foreach (GameObject tObj in ListInventoryObj)
             {
                 inventory_obj_class tInvObjClass = tObj.GetComponent<inventory_obj_class>();
