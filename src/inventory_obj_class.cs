@@ -294,7 +294,8 @@ public class inventory_obj_class : MonoBehaviour, IMouseAttaching
             TimeMDownFireOnce = Time.time;
         }
         InventoryGlobFuncClass.UnLockAllInventoryObjects();
-        ManagerGlobaLFunc.ListBufInventoryObjs.Add(this.gameObject);
+        if (objInvItemWithSameSbjId == null)
+            ManagerGlobaLFunc.ListBufInventoryObjs.Add(this.gameObject);
 
         // Releases the four locks taken in StartFlyToInventory.
         ControlMouseEvents.UnLockMouseEvent(ControlMouseEvents.En_typeLockMouse.singleObj, ManagerGlobaLFunc.ObjBtnMap);
