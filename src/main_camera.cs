@@ -21,6 +21,7 @@ public class main_camera : MonoBehaviour {
 	/// and stops once it is false.
 	/// </summary>
 	private bool F_active_animated_cursor;
+	private Coroutine animatedCursorRoutine;
 
 	void Awake() {
 		
@@ -129,7 +130,8 @@ public class main_camera : MonoBehaviour {
 		if(activate && !F_active_animated_cursor)
 		{
 			F_active_animated_cursor = activate;
-			StartCoroutine(AnimatedCursorProcessing());
+			if(animatedCursorRoutine != null) StopCoroutine(animatedCursorRoutine);
+			animatedCursorRoutine = StartCoroutine(AnimatedCursorProcessing());
 		}
 		else
 		{
