@@ -3232,7 +3232,7 @@ public class sc01_control_class : sceneTemplateClass
         }
         // The level is complete only when no tile coded 1..8 remains; code-9 tiles are destroyed
         // below.
-        if ((num_ostalos) == 0)
+        if ((num_ostalos == 0) && (f_podgotovka == 0))
         { //выставляем флаголки если закончено
             ManagerPackOperation.RemoveFromQueueAppearDisappearPack(shoot_lock1, false);
             ManagerPackOperation.RemoveFromQueueAppearDisappearPack(shoot_lock2, false);
