@@ -171,7 +171,7 @@ public class sc01_fishka_main_class : MonoBehaviour
                         num_previous++;
                         z = 1;
                     }
-                    if ((nn > 21)&&(Pcntr.Buf_Index[nn-21] == 0)&&(((nn-21) != Pcntr.grib_place)&&((nn-21) != Pcntr.kill_place)&&((nn-21) != Pcntr.change_place)&&((nn-21) != Pcntr.rassada_place)))
+                    if ((nn >= 21)&&(Pcntr.Buf_Index[nn-21] == 0)&&(((nn-21) != Pcntr.grib_place)&&((nn-21) != Pcntr.kill_place)&&((nn-21) != Pcntr.change_place)&&((nn-21) != Pcntr.rassada_place)))
                     {
                         mas_previous[num_previous] = nn-21;
                         num_previous++;
@@ -213,6 +213,7 @@ public class sc01_fishka_main_class : MonoBehaviour
             int rand_select = 0;
             for (q=0;q < num_for_polet;q++)
             {
+                if (!has_free_candidate()) break;
                 nc = 0;
                 // Redraws until the candidate's cell is not already chosen, so each flight targets
                 // a different cell even when entries repeat one.
@@ -299,6 +300,20 @@ public class sc01_fishka_main_class : MonoBehaviour
         }        
     }
  
+    private bool has_free_candidate()
+    {
+        for (int i = 0; i < Pcntr.num_for_rassada; i++)
+        {
+            bool used = false;
+            for (int j = 0; j < num_polet; j++)
+            {
+                if (Pcntr.mas_for_rassada[i] == mas_polet[j]) used = true;
+            }
+            if (!used) return true;
+        }
+        return false;
+    }
+
     void start_change()
     {
         // Releases the full lock taken just before in the same call, then hands over to
