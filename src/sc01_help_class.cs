@@ -196,7 +196,12 @@ public class sc01_help_class : MonoBehaviour
 						else
 						{
 							// Restores the last fitting text; j is not advanced, so the rejected
-							// word opens the next line.
+							// word opens the next line, unless it stands alone and keeps this one.
+							if (string.IsNullOrEmpty(secondStepinRow))
+							{
+								j++;
+								break;
+							}
 							gObjTextMesh.text = secondStepinRow;
 							break;
 						}
@@ -267,6 +272,11 @@ public class sc01_help_class : MonoBehaviour
 						}
 						else
 						{
+							if (string.IsNullOrEmpty(secondStepinRow))
+							{
+								j++;
+								break;
+							}
 							gObjTextMesh.text = secondStepinRow;
 							break;
 						}
@@ -337,6 +347,11 @@ public class sc01_help_class : MonoBehaviour
 						}
 						else
 						{
+							if (string.IsNullOrEmpty(secondStepinRow))
+							{
+								j++;
+								break;
+							}
 							gObjTextMesh.text = secondStepinRow;
 							break;
 						}
@@ -404,6 +419,11 @@ public class sc01_help_class : MonoBehaviour
 						}
 						else
 						{
+							if (string.IsNullOrEmpty(secondStepinRow))
+							{
+								j++;
+								break;
+							}
 							gObjTextMesh.text = secondStepinRow;
 							break;
 						}
@@ -471,6 +491,11 @@ public class sc01_help_class : MonoBehaviour
 						}
 						else
 						{
+							if (string.IsNullOrEmpty(secondStepinRow))
+							{
+								j++;
+								break;
+							}
 							gObjTextMesh.text = secondStepinRow;
 							break;
 						}
@@ -538,6 +563,11 @@ public class sc01_help_class : MonoBehaviour
 						}
 						else
 						{
+							if (string.IsNullOrEmpty(secondStepinRow))
+							{
+								j++;
+								break;
+							}
 							gObjTextMesh.text = secondStepinRow;
 							break;
 						}
@@ -605,6 +635,11 @@ public class sc01_help_class : MonoBehaviour
 						}
 						else
 						{
+							if (string.IsNullOrEmpty(secondStepinRow))
+							{
+								j++;
+								break;
+							}
 							gObjTextMesh.text = secondStepinRow;
 							break;
 						}
