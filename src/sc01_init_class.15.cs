@@ -98,7 +98,7 @@ public partial class sc01_init_class : MonoBehaviour {
         for (i = 40; i <= 250; i += 42) { Pcntr.Buf_Index[i] = 3; }
         Pcntr.Buf_Index[152] = 3; Pcntr.Buf_Index[120] = 3;
         Pcntr.Buf_Index[140] = 3; Pcntr.Buf_Index[132] = 3;
-        Pcntr.Buf_Index[110] = 3; Pcntr.Buf_Index[152] = 3;
+        Pcntr.Buf_Index[110] = 3; Pcntr.Buf_Index[162] = 3;
         // Colour 2 (odd indices) and colour 4 (even indices, from the next block) alternate along
         // each row. Row 10 spans columns 5 to 15 (215 to 225), rows 5 and 6 only columns 8 to 12,
         // and row 2 again columns 5 to 15 (47 to 57), so the two colours form an hourglass.

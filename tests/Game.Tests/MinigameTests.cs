@@ -80,6 +80,21 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void TheNinthFourColourLevelIsLaidOutAsItsOwnMirror()
+        {
+            GameRun run = PlayerInLevelOne(4, out _);
+            run.EditSave(save => SavedField(save, 4, 1, 22, 1).Replace("<is_level_menu>121</is_level_menu>", "<is_level_menu>128</is_level_menu>")
+                .Replace("<level_4>1</level_4>", "<level_4>8</level_4>"));
+            string output = run.Play(ContinueAndShoot(4));
+            Assert.Contains(Level(9), output);
+            int[] field = Regex.Matches(Regex.Match(run.Save(), "<IndexStates_4>.*?</IndexStates_4>", RegexOptions.Singleline).Value, @"<int>(\d+)</int>")
+                .Select(m => int.Parse(m.Groups[1].Value)).ToArray();
+            // Row 7 holds its red single cells in columns 5 and 15.
+            Assert.Equal(3, field[7 * 21 + 5]);
+            Assert.Equal(3, field[7 * 21 + 15]);
+        }
+
+        [Fact]
         public void TheNextArrowOpensOnceSeventyPercentOfTheTilesAreGoneAndSkipsToTheNextLevel()
         {
             GameRun run = ShootIntoField(2, 1, new[] { 22, 1, 100, 2 }, out string output,
