@@ -59,14 +59,15 @@ public class sc01_vzryv_anim_class : MonoBehaviour
 			// TimeToGo is not reset when flag changes, so the first frame usually shows on the
 			// very first Update with flag at 1.
 			if (Time.time - TimeToGo > 0.03) {
-				gameObject.GetComponent<SpriteRenderer> ().sprite = mas_sprite [num_sprite];
-				num_sprite++;
-				// After frame 16 the index reaches 17 and the object is destroyed. A full run
-				// takes at least 16 × 0.03 = 0.48 s.
+				// After frame 16 has been shown for one interval the index is 17 and the object is
+				// destroyed. A full run takes at least 16 × 0.03 = 0.48 s.
 				if (num_sprite == 17) {
 					num_sprite = 1;
                     UnityEngine.Object.Destroy(gameObject);
+					return;
 				};
+				gameObject.GetComponent<SpriteRenderer> ().sprite = mas_sprite [num_sprite];
+				num_sprite++;
 				TimeToGo = Time.time;
 			};
 		}
