@@ -126,7 +126,7 @@ public class sound_play_ctrl : MonoBehaviour {
         // example, scene "level1" loads
         // "Animations/Camera/level1/Animations_perspective_60/WaterCamera". Any other scene falls
         // back to the shared controllers below.
-        if (Directory.Exists(Application.dataPath + @"/_GAME/Resources/Animations/Camera/" + sceneName + "/")) {
+        if (Resources.Load(@"Animations/Camera/" + sceneName + @"/Animations_perspective_60/WaterCamera", typeof(RuntimeAnimatorController)) != null) {
             AnimCtrlResPersp_60 = Resources.Load(@"Animations/Camera/" + sceneName + @"/Animations_perspective_60/WaterCamera", typeof(RuntimeAnimatorController)) as RuntimeAnimatorController;
             AnimCtrlResPersp_13_9 = Resources.Load(@"Animations/Camera/" + sceneName + @"/Animations_perspective_13.9/SkyCamera", typeof(RuntimeAnimatorController)) as RuntimeAnimatorController;
             AnimCtrlResPersp_22_4 = Resources.Load(@"Animations/Camera/" + sceneName + @"/Animations_perspective_22.4/ParticlesCamera", typeof(RuntimeAnimatorController)) as RuntimeAnimatorController;
