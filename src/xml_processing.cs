@@ -367,7 +367,7 @@ public static class xml_processing
 	{
 		// With nothing selected, this returns an empty string instead of null.
 		if (targNode != null)
-			return targNode.Value;
+			return targNode.InnerText;
         else
 			return "";
 	}
@@ -397,9 +397,9 @@ public static class xml_processing
 
 		if (targNode != null)
 		{
-			// The index -1 does not select an attribute; it returns the tag's own Value.
+			// The index -1 does not select an attribute; it returns the tag's own text.
 			if (atrNum == -1)
-				tmp = targNode.Value;
+				tmp = targNode.InnerText;
 			else
 			{
 				// An index at or past the attribute count gives an empty string. With 2
