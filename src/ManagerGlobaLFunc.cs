@@ -1425,8 +1425,9 @@ public void OpenNotes(string tag_name, float max_XSize, GameObject parentObj, Ve
                         // The width test measures the rendered bounds with the next word already
                         // added. Example with max_XSize 2: "a" (0.3) and "a bb" (0.9) fit, but "a
                         // bb ccc" (2.3) does not. The line reverts to "a bb", and "ccc" starts the
-                        // next line without IndexWord advancing.
-                        if(PTextStr.GetComponent<MeshRenderer>().bounds.size.x <= max_XSize)
+                        // next line without IndexWord advancing. A word wider than max_XSize on its
+                        // own is kept on its line.
+                        if(PTextStr.GetComponent<MeshRenderer>().bounds.size.x <= max_XSize || string.IsNullOrEmpty(TextMeshStr))
                         {
                             if(string.IsNullOrEmpty(TextMeshStr))
                             {
