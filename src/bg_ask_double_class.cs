@@ -124,14 +124,14 @@ GameObject objParticleClone2;
          
         // Each clone is destroyed after five seconds unless the bottom-bound reset has already
         // removed it.
-        StartCoroutine(DelayedDeleteParticle(objParticleClone1));
+        Destroy(objParticleClone1, 5f);
 		
 		new_pos_v3.x += bounds_bg_sprite.size.x;
 		vec3Dummy=Pask_double_set_class.ConvertOrthoWorldToPerspCoord(new_pos_v3, particObjTemplate.transform.position.z);
         objParticleClone2 = Instantiate(particObjTemplate, vec3Dummy, Quaternion.identity) as GameObject;
         objParticleClone2.SetActive(true);
          
-        StartCoroutine(DelayedDeleteParticle(objParticleClone2));
+        Destroy(objParticleClone2, 5f);
 		
 		
 		
