@@ -219,17 +219,6 @@ GameObject objParticleClone2;
 
     }
 
-/// <summary>
-/// Five seconds after landing, the clone is removed unless it was already destroyed.
-/// </summary>
-IEnumerator DelayedDeleteParticle(GameObject objParticle)
-{
-yield return new WaitForSeconds(5f);
-
-	if(objParticle != null)
-    Destroy(objParticle);
-}
-
 
 
 

@@ -851,14 +851,6 @@ public class double_game_set_class : MonoBehaviour
     }
 
 
-    IEnumerator DelayedDeleteParticle(GameObject objParticle)
-    {
-        yield return new WaitForSeconds(5f);
-        // The null check covers a clone that was already destroyed elsewhere.
-        if(objParticle != null)
-        Destroy(objParticle);
-    }
-
     IEnumerator FreeButtons()
     {
         // The panel counts as resting only when two velocity checks in a row, taken five frames
