@@ -179,13 +179,12 @@ public static class ControlMouseEvents
         // иногда make many times in plan до конца обработки успевамт - флаг out_menu  на критическую секцию заюзам
 
         // добавляем еще мини-план
-        except_objnames = except_objnames + FullLockTrigger.name;
+        except_objnames = except_objnames + " " + FullLockTrigger.name;
 
-        // The trigger's name is appended to the list with no separator, so it stands as its own
-        // entry only if the list was null, empty or ended in a space: "Btn_a " and a trigger named
-        // "Lock" split into "Btn_a" and "Lock", while "Btn_a" gives the single name "Btn_aLock".
+        // The trigger's name is appended after a space, so it stands as its own entry whether or
+        // not the list ended in one: "Btn_a" and a trigger named "Lock" split into "Btn_a" and "Lock".
         except_objnames = except_objnames.Trim();
-        if (!string.IsNullOrEmpty(except_objnames)) except_names = except_objnames.Split(' ');
+        if (!string.IsNullOrEmpty(except_objnames)) except_names = except_objnames.Split(new char[] { ' ' }, System.StringSplitOptions.RemoveEmptyEntries);
 
 
         // FindObjectsOfType returns only active objects, so inactive ones are neither locked now

@@ -370,9 +370,11 @@ public class buttonfont_chang_img_behav : MonoBehaviour {
 			// pointer's x and y.
 			V3Curmouse_pos.z = GetComponent<Renderer>().bounds.center.z;
 						
-			// The message is sent before the look is updated, so any sprite or label colour a
-			// receiver sets during it is then replaced by the hover or normal look.
+			// The message is sent before the look is updated; a receiver that disables the button
+			// during it keeps its inactive look, as the update is then skipped.
 			gameObject.SendMessage("mOnMouseUp", SendMessageOptions.DontRequireReceiver);
+			if (!coll2dComp.enabled)
+				return;
             
 			if( GetComponent<Renderer>().bounds.Contains(V3Curmouse_pos) )
 			{
